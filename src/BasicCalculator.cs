@@ -846,7 +846,6 @@ namespace SelbeNia
         public static double GetLagnaForHorary(int HN, bool basicHorary)
         {
             VistaDBConnection con = DBAccessClass.GetHoraryVistaCon();
-            con.Open();
             VistaDBCommand cmd = new VistaDBCommand();
             cmd.Connection = con;
             string _queryHoraryBasic = "SELECT Lagna FROM dbo.Horary249 WHERE HoraryNumber = @HN";

@@ -1,11 +1,10 @@
 using System;
 using System.Windows.Forms;
 
-using MelnoDex;
 
 namespace SelbeNia
 {
-	public class Chart {
+	public partial class Chart {
 		public HouseCusp currentLagnaCusp;
 		public HouseCusp currentSecondCusp;
 		public HouseCusp currentThirdCusp;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JyotishyaDeepikaAtlas;
 
 namespace SelbeNia
     {
@@ -645,6 +644,61 @@ namespace SelbeNia
                 }
             }
             #endregion
+        }
+
+        /// <summary>
+        /// Sets, for each of the nine planets, the cusps it is the sub lord, sub-sub lord and significator of
+        /// (very strong: in star of occupants, strong: occupant, intermediate: in star of owner, regular: owner,
+        /// weak: aspected by those), and the chart's planet-wise lists from them.
+        /// </summary>
+        public void SetListsPlanetWise()
+        {
+            List<int>[][] chartLists = new List<int>[][]
+            {
+                new List<int>[] { sunVSSFor, sunSSFor, sunISFor, sunRSFor, sunSLFor },
+                new List<int>[] { moonVSSFor, moonSSFor, moonISFor, moonRSFor, moonSLFor },
+                new List<int>[] { mercuryVSSFor, mercurySSFor, mercuryISFor, mercuryRSFor, mercurySLFor },
+                new List<int>[] { venusVSSFor, venusSSFor, venusISFor, venusRSFor, venusSLFor },
+                new List<int>[] { marsVSSFor, marsSSFor, marsISFor, marsRSFor, marsSLFor },
+                new List<int>[] { jupiterVSSFor, jupiterSSFor, jupiterISFor, jupiterRSFor, jupiterSLFor },
+                new List<int>[] { saturnVSSFor, saturnSSFor, saturnISFor, saturnRSFor, saturnSLFor },
+                new List<int>[] { rahuVSSFor, rahuSSFor, rahuISFor, rahuRSFor, rahuSLFor },
+                new List<int>[] { ketuVSSFor, ketuSSFor, ketuISFor, ketuRSFor, ketuSLFor }
+            };
+            foreach (Planet plan in allNinePlanets)
+            {
+                plan.SubLordFor = new List<int>();
+                plan.SSLordFor = new List<int>();
+                plan.VeryStrongSignificatorFor = new List<int>();
+                plan.StrongSignificatorFor = new List<int>();
+                plan.IntermediateSignificatorFor = new List<int>();
+                plan.RegularSignificatorFor = new List<int>();
+                plan.WeakSignificatorFor = new List<int>();
+                foreach (HouseCusp tempCusp in allCusps)
+                {
+                    if (tempCusp.CuspSubLordName == plan.PlanetEnglishName)
+                        plan.SubLordFor.Add(tempCusp.CuspNumber);
+                    if (tempCusp.CuspSSLord == plan.PlanetEnglishName)
+                        plan.SSLordFor.Add(tempCusp.CuspNumber);
+                    if (tempCusp.VeryStrongSignificators.Contains(plan))
+                        plan.VeryStrongSignificatorFor.Add(tempCusp.CuspNumber);
+                    if (tempCusp.StrongSignificators.Contains(plan))
+                        plan.StrongSignificatorFor.Add(tempCusp.CuspNumber);
+                    if (tempCusp.IntermediateSignificators.Contains(plan))
+                        plan.IntermediateSignificatorFor.Add(tempCusp.CuspNumber);
+                    if (tempCusp.RegularSignificator == plan.PlanetEnglishName)
+                        plan.RegularSignificatorFor.Add(tempCusp.CuspNumber);
+                    if (tempCusp.PlanetsAspectedBySignificators.Contains(plan))
+                        plan.WeakSignificatorFor.Add(tempCusp.CuspNumber);
+                }
+                List<int>[] lists = chartLists[(int)plan.PlanetEnglishName - 1];
+                List<int>[] planetLists = { plan.VeryStrongSignificatorFor, plan.StrongSignificatorFor, plan.IntermediateSignificatorFor, plan.RegularSignificatorFor, plan.SubLordFor };
+                for (int i = 0; i < lists.Length; i++)
+                {
+                    lists[i].Clear();
+                    lists[i].AddRange(planetLists[i]);
+                }
+            }
         }
 
         /// <summary>

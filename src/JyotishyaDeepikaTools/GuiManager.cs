@@ -1,7 +1,6 @@
 #region Using Directives
 using System.Collections.Generic;
 using MelnoDex_Controls;
-using MelnoDexBaseFormsLibrary.SwissEphemeris;
 #endregion
 namespace SelbeNia
 {

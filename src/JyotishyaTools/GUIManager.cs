@@ -1,4 +1,3 @@
-using Siberix.ReportWriter;
 using System.Windows.Forms;
 
 namespace SelbeNia

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
 
 
 namespace SelbeNia
 {
-    public static class GUIManager
+    public static partial class GUIManager
     {
         public static void DrawRasiKundaliForMyNorthControls(MelnoDex_Controls.NorthIndianKundali kdl, Chart givenChart)
         {

@@ -1,4 +1,3 @@
-using MelnoDex_Forms;
 
 namespace SelbeNia
 {

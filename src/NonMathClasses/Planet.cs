@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MelnoDex_Forms;
 
 namespace SelbeNia
 {

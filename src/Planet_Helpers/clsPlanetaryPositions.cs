@@ -2,23 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using DevComponents.AdvTree;
-using MelnoDex_Forms;
 using System.IO;
 using MelnoDex_Controls;
-using MelnoDex_Maps;
 
 using Siberix.Report;
 using Siberix.Report.Section;
 using Siberix.Report.Text;
 using Siberix.Report.Table;
-using Siberix.Report.Section.Paper;
-using Siberix.Report.File.Svg;
 using Siberix.Graphics;
-using Siberix.Report.File.Xps;
-using Siberix.Report.File.Pdf;
-using Siberix.Report.File;
-using Siberix.Report.File.Text;
 
 namespace SelbeNia
 {

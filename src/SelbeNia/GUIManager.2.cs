@@ -5,13 +5,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using MelnoDex_Controls;
-using MelnoDex_Paint;
-using JyotishyaDeepikaAtlas;
 
-using HMSD_JD;
 
 using System.Security.Principal;
-using MelnoDexBaseFormsLibrary;
 
 #endregion
 

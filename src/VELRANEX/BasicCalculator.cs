@@ -1,12 +1,5 @@
 using System;
-using Jyotishya_Objects;
-using Numerical_Basic;
 using System.Data.Odbc;
-using Numerical_Particular.AscendantCalculations;
-using FowSharp;
-using Numerical_Particular.CharaCalculations;
-using Vis_Astro_Jyotisha;
-using Numerical_Particular.RadixCalculations;
 using System.Windows.Forms;
 
 namespace SelbeNia

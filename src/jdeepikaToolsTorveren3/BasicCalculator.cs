@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace SelbeNia
 {
-    public static class BasicCalculator
+    public static partial class BasicCalculator
     {
         public static double[] GetTwelvePlanets(DateTime refDT, double GMTOffSet, double Longitude, double Latitude, int AyanamshaMode, string ephePath, bool NodesTruePos, //Input
             out double[] sunDMS, out double[] moonDMS, out double[] mercuryDMS, out double[] venusDMS, out double[] marsDMS, out double[] jupiterDMS, out double[] saturnDMS, 

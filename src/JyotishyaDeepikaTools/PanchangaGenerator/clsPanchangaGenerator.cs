@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using System.Drawing;
 using System.IO;
 using MelnoDex_Controls;
-using Siberix;
 using Siberix.Report;
 using Siberix.Report.Section;
 using Siberix.Report.Table;
@@ -287,10 +285,10 @@ namespace SelbeNia
         public static DateTime GetKaranaEndingTimes(DateTime givenDT,out string karnaName)
         {
             string karnaName1;
-            Tithi tithiAtTimeGiven = BasicCalculator.GetTodayTithiName(givenDT, GMTOffSet, longitude, latitude, ayanamsaMode, ephePath, NodesAreTrue, out karnaName1);
+            string tithiAtTimeGiven = BasicCalculator.GetTodayTithiName(givenDT, GMTOffSet, longitude, latitude, ayanamsaMode, ephePath, NodesAreTrue, out karnaName1);
             string strKarnaAtSelectedTime = karnaName1.ToString();
             string strKarnaAtAdvancedTime = "";
-            Tithi tithiAtAdvTime;
+            string tithiAtAdvTime;
             //1 minute is sufficient
             do
             {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Resources;
 using MelnoDex_BaseForms;
 using MelnoDex_Atlas;
-using MelnoDex_GUIMods;
 
 namespace SelbeNia
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using MelnoDexBaseFormsLibrary;
 
 namespace SelbeNia
 {
@@ -283,7 +282,7 @@ namespace SelbeNia
                 currentCuspOldLongitudes[k] = allCusps[k].CuspDecimalStartLongitude;
             }
 
-            HouseSystems currentHouseSystem = MelnoDexBaseFormsLibrary.HouseSystems.Placidus; // Don't bother. Just do not worry.
+            HouseSystems currentHouseSystem = HouseSystems.Placidus; // Don't bother. Just do not worry.
 
             currentCuspLongitudes = BasicCalculator.HouseSandhis(currentCuspOldLongitudes, currentHouseSystem);
 

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using SelbeNia;
-using MelnoDexControlLibrary;
-using JyotishyaDeepika.Astrology;
-using JyotishyaDeepika.Astrology.Constants;
 
 namespace SelbeNia
 {

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using JyotishyaDeepikaAtlas;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

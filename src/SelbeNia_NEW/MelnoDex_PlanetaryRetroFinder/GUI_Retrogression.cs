@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MelnoDex_BaseForms;
-using MelnoDex_ControlLibrary;
 using MelnoDex_Atlas;
 using System.Drawing.Imaging;
-using DevComponents.Editors;
 using DevComponents.DotNetBar;
 
 namespace SelbeNia

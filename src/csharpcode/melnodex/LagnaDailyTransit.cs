@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using MelnoDex_Controls;
 using Siberix.Report;
@@ -124,6 +125,38 @@ namespace SelbeNia
             if (!lv.Visible)
             {
                 lv.Visible = true;
+            }
+        }
+
+        //This method saves the daily lagna transits as a tab separated file that MS Excel opens
+        public static void ExportTransitsToExcel(SaveFileDialog dlgSaveTransitResults)
+        {
+            dlgSaveTransitResults.DefaultExt = ".xls";
+            dlgSaveTransitResults.Filter = "Excel|*.xls|Text|*.txt|All Files|*.*";
+            dlgSaveTransitResults.OverwritePrompt = true;
+            dlgSaveTransitResults.Title = "Save Lagna Transits";
+            try
+            {
+                if (dlgSaveTransitResults.ShowDialog() == DialogResult.OK)
+                {
+                    StreamWriter sw = new StreamWriter(new FileStream(dlgSaveTransitResults.FileName, FileMode.Create, FileAccess.Write));
+                    sw.WriteLine("Date and Time" + "\t" + "Sidereal Time" + "\t" + "Lagna" + "\t" + "Nakshatra" + "\t" + "SgL" + "\t" + "StL" + "\t" + "SL" + "\t" + "SSL");
+                    for (int i = 0; i < dtCollection.Count; i++)
+                    {
+                        HouseCusp lagna = lagnaCollection[i];
+                        sw.WriteLine(dtCollection[i].ToString() + "\t" + lagna.SiderealTimeHMS[0].ToString() + " : " + lagna.SiderealTimeHMS[1].ToString() + " : " + lagna.SiderealTimeHMS[2].ToString()
+                            + "\t" + lagna.CuspRasiD1.RasiSanskritName.ToString() + " (" + lagna.CuspRasiLongitudeDMS[0].ToString() + ":" + lagna.CuspRasiLongitudeDMS[1].ToString() + ":" + lagna.CuspRasiLongitudeDMS[2].ToString() + ")"
+                            + "\t" + lagna.CuspNakshatra.NakshatraSanskritName.ToString() + "(" + lagna.CuspNakshatraPada.ToString() + ")"
+                            + "\t" + GetPlanetAlias(lagna.CuspRasiD1.RasiLord) + "\t" + GetPlanetAlias(lagna.CuspNakshatra.NakshatraLord)
+                            + "\t" + GetPlanetAlias(lagna.CuspSubLordName) + "\t" + GetPlanetAlias(lagna.CuspSSLord));
+                    }
+                    sw.Close();
+                    System.Windows.Forms.MessageBox.Show("Your file was saved successfully; you may open it in MS Excel / Notepad / Wordpad from the saved location", "Save Successful", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+            }
+            catch
+            {
+                System.Windows.Forms.MessageBox.Show("There was a problem in saving the file. Please close the lagna transit calculator. You may reopen it and try again", "Sorry for the Inconvenience - File Save Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
         #endregion

@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using MelnoDex_Extensions;
 using MelnoDex_Controls;
 using MelnoDex_Atlas;
 
 
-using Siberix.ReportWriter;
 using MelnoDex_BaseForms;
 using DevComponents.DotNetBar;
-using DevComponents;
-using MelnoDex_VedicAstrologyUtils;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
-using MapControl;
 using System.Data.SqlClient;
 
 namespace SelbeNia

@@ -3,8 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using MelnoDex_Database_Access;
-using MelnoDex_BasicData;
 using Siberix.Report;
 using Siberix.Report.Text;
 using Siberix.Graphics;

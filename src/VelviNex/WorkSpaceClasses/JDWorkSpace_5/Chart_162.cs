@@ -1,6 +1,5 @@
 using System;
 using SelbeNia;
-using MelnoDex_Data;
 namespace SelbeNia
 {
     public partial class Chart
