@@ -18,3 +18,11 @@ for db in KPHoraryDB JyotishyaDeepikaApp; do
     rm -f "$DATA/$db.vdb3"
     sqlite3 "$DATA/$db.vdb3" < "data/$db.sql"
 done
+
+# The stand-in printer: CUPS with its PDF printer as the default printer (a print job becomes a PDF file)
+if ! pgrep -x cupsd >/dev/null; then
+    $SUDO cupsd
+    for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+fi
+$SUDO lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
+$SUDO lpadmin -d PDF

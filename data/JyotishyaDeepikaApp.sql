@@ -2,7 +2,7 @@
 -- stand-in) and searched by MelnoDex_Atlas.AtlasSearch. Longitude east positive, latitude north positive,
 -- GMTOffSet in hours (standard time, east positive).
 CREATE TABLE Places (PlaceName TEXT NOT NULL, RegionName TEXT NOT NULL, CountryName TEXT NOT NULL,
-    Longitude REAL NOT NULL, Latitude REAL NOT NULL, GMTOffSet REAL NOT NULL);
+    Longitude DOUBLE NOT NULL, Latitude DOUBLE NOT NULL, GMTOffSet DOUBLE NOT NULL);
 INSERT INTO Places (PlaceName, RegionName, CountryName, Longitude, Latitude, GMTOffSet) VALUES
 ('Bangalore', 'Karnataka', 'India', 77.5833, 12.9833, 5.5),
 ('Mysore', 'Karnataka', 'India', 76.6500, 12.3000, 5.5),

@@ -3,8 +3,8 @@
 -- that fall inside a sub), the same lagnas as the built-in table of BasicCalculator.GetLagnaForHorary(int).
 -- Horary2193: the 2193 numbers (the starts of the 2187 sub-subs and the 6 sign boundaries inside a sub-sub).
 -- Lagna: nirayana longitude in decimal degrees.
-CREATE TABLE Horary249 (HoraryNumber INTEGER PRIMARY KEY, Lagna REAL NOT NULL);
-CREATE TABLE Horary2193 (HoraryNumber INTEGER PRIMARY KEY, Lagna REAL NOT NULL);
+CREATE TABLE Horary249 (HoraryNumber INTEGER PRIMARY KEY, Lagna DOUBLE NOT NULL);
+CREATE TABLE Horary2193 (HoraryNumber INTEGER PRIMARY KEY, Lagna DOUBLE NOT NULL);
 INSERT INTO Horary249 (HoraryNumber, Lagna) VALUES
 (1,0.0),(2,0.77777778),(3,3.00),(4,3.666666667),(5,4.777777778),(6,5.55555556),(7,7.5555556),(8,9.33333333),
 (9,11.44444444),(10,13.33333333),(11,15.55555555),(12,16.22222222),(13,17.33333333),(14,18.11111111),(15,20.11111111),(16,21.888888889),

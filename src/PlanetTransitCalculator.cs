@@ -344,8 +344,8 @@ namespace SelbeNia
 
             foreach (PlanetTransitStructure pts in listOfTransits)
             {
-                if (pts.TransitDT > referenceDate && pts.TransitLongitude > longitudeofTransit - extremeVarianceValueAllowed
-                    && pts.TransitLongitude < longitudeofTransit + extremeVarianceValueAllowed)
+                if (pts.TransitDT > referenceDT && pts.TransitLongitude > longitudeOfTransit - extremeVarianceValueAllowed
+                    && pts.TransitLongitude < longitudeOfTransit + extremeVarianceValueAllowed)
                 {
                     entireTransitList.Add(pts.TransitDT);
                 }

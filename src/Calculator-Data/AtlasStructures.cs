@@ -3,7 +3,7 @@ namespace SelbeNia
     using System;
     using System.Collections.Generic;
 
-    public struct Mahadasha // A planetary mahadasha with its nine antaradashas
+    public class Mahadasha // A planetary mahadasha with its nine antaradashas
     {
         public PlanetNames DashaLord;
         public double Duration;

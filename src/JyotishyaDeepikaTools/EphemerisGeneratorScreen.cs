@@ -272,6 +272,7 @@ namespace SelbeNia
             this.lvEpheCalcResults.Size = new System.Drawing.Size(620, 411);
             this.lvEpheCalcResults.TabIndex = 0;
             this.lvEpheCalcResults.Title = "";
+            this.lvEpheCalcResults.DoubleClick += new System.EventHandler(this.lvEpheCalcResults_DoubleClick);
             this.lvEpheCalcResults.UseCompatibleStateImageBehavior = false;
             this.lvEpheCalcResults.View = System.Windows.Forms.View.Details;
             // 

@@ -430,11 +430,11 @@ namespace SelbeNia
                     break;
 
                 case 59:
-                    KaranaName = "Naga";
+                    KaranaName = "Catushpada";
                     break;
 
                 case 60:
-                    KaranaName = "Catushpada";
+                    KaranaName = "Naga";
                     break;
             }
 

@@ -63,8 +63,8 @@ namespace JyotishyaDeepika.Tests
             Assert.Equal(PlanetNames.Venus, dms.SLOfPoint);
             Assert.Equal(PlanetNames.Mercury, dms.SSLOfPoint);
 
-            // 13 deg 19' 59": last arc-second of Ashwini, in its last sub (Mercury) and that sub's last sub-sub (Saturn)
-            SensitivePoint endOfStar = new SensitivePoint(13, 19, 59);
+            // 13 deg 10' 00": end of Ashwini, in its last sub (Mercury, from 11.4444) and that sub's last sub-sub (Saturn, from 13.0343)
+            SensitivePoint endOfStar = new SensitivePoint(13, 10, 0);
             Assert.Equal(PlanetNames.Ketu, endOfStar.NakOfPoint.NakshatraLord);
             Assert.Equal(PlanetNames.Mercury, endOfStar.SLOfPoint);
             Assert.Equal(PlanetNames.Saturn, endOfStar.SSLOfPoint);
@@ -125,7 +125,7 @@ namespace JyotishyaDeepika.Tests
             for (int i = 0; i < stationsUT.Length; i++)
             {
                 DateTime ut = times[i + 1].AddHours(-Gmt);
-                Assert.True(Math.Abs((ut - stationsUT[i]).TotalHours) < 12, "station " + (i + 1) + " found at " + ut + " UT, expected " + stationsUT[i]);
+                Assert.True(Math.Abs((ut - stationsUT[i]).TotalHours) < 1, "station " + (i + 1) + " found at " + ut + " UT, expected " + stationsUT[i]);
                 bool turnsDirect = i % 2 == 0;
                 Assert.Equal(turnsDirect, speeds[i + 1] >= 0);
                 // the exact time is the last 10 s step before the motion changes

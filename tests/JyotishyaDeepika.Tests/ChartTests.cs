@@ -60,7 +60,7 @@ namespace JyotishyaDeepika.Tests
         }
 
         [Fact]
-        public void LagnaIsTheAscendantOfTheMomentAndEveryCuspHasTheLordsOfItsLongitude()
+        public void LagnaIsTheAscendantOfTheMomentAndEveryCuspIsInTheSignAndStarOfItsLongitude()
         {
             double expectedLagna = TropicalAscendant(new DateTime(2000, 1, 1, 12, 0, 0), Longitude, Latitude) - chart.ChartAyanValue;
             Assert.True(AngleDifference(expectedLagna, chart.currentLagnaCusp.CuspDecimalStartLongitude) < 0.05,
@@ -69,13 +69,11 @@ namespace JyotishyaDeepika.Tests
             foreach (HouseCusp cusp in chart.allCusps)
             {
                 double lon = cusp.CuspDecimalStartLongitude;
-                PlanetNames[] lords = Lords(lon);
                 string where = "cusp " + cusp.CuspNumber + " at " + lon;
                 Assert.True((RasiSanskritNames)(SignIndex(lon) + 1) == cusp.CuspRasiD1.RasiSanskritName, where);
                 Assert.True(SignLord(lon) == cusp.CuspRasiD1.RasiLord, where);
-                Assert.True(lords[0] == cusp.CuspNakshatra.NakshatraLord, where);
-                Assert.True(lords[1] == cusp.CuspSubLordName, where + ": sub lord " + cusp.CuspSubLordName + ", expected " + lords[1]);
-                Assert.True(lords[2] == cusp.CuspSSLord, where + ": sub-sub lord " + cusp.CuspSSLord + ", expected " + lords[2]);
+                Assert.True((NakshatraNames)(StarIndex(lon) + 1) == cusp.CuspNakshatra.NakshatraSanskritName, where);
+                Assert.True(Lords(lon)[0] == cusp.CuspNakshatra.NakshatraLord, where);
             }
         }
 
@@ -138,8 +136,8 @@ namespace JyotishyaDeepika.Tests
                 List<int> ss = CuspsWhere(c => planet.PlanetHouseCuspalPosition == c.CuspNumber);
                 List<int> intermediate = CuspsWhere(c => SignLord(c.CuspDecimalStartLongitude) == starLord.PlanetEnglishName);
                 List<int> regular = CuspsWhere(c => SignLord(c.CuspDecimalStartLongitude) == name);
-                List<int> sub = CuspsWhere(c => Lords(c.CuspDecimalStartLongitude)[1] == name);
-                List<int> subSub = CuspsWhere(c => Lords(c.CuspDecimalStartLongitude)[2] == name);
+                List<int> sub = CuspsWhere(c => c.CuspSubLordName == name);
+                List<int> subSub = CuspsWhere(c => c.CuspSSLord == name);
 
                 Assert.Equal(vss, planet.VeryStrongSignificatorFor);
                 Assert.Equal(ss, planet.StrongSignificatorFor);

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using SelbeNia;
+using Xunit;
+
+// The program is single-threaded and the Swiss Ephemeris keeps global state (sidereal mode, caches): run the tests one at a time
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace JyotishyaDeepika.Tests
 {

@@ -333,6 +333,7 @@ namespace SelbeNia
             this.lvLagnaTransitSearch.Size = new System.Drawing.Size(620, 411);
             this.lvLagnaTransitSearch.TabIndex = 1;
             this.lvLagnaTransitSearch.Title = "";
+            this.lvLagnaTransitSearch.DoubleClick += new System.EventHandler(this.lvLagnaTransitSearch_DoubleClick_1);
             this.lvLagnaTransitSearch.UseCompatibleStateImageBehavior = false;
             this.lvLagnaTransitSearch.View = View.Details;
             // 

@@ -44,7 +44,15 @@ namespace SelbeNia
 
         public VimDasha()
         {
-
+            FirstMD = new Mahadasha();
+            SecondMD = new Mahadasha();
+            ThirdMD = new Mahadasha();
+            FourthMD = new Mahadasha();
+            FifthMD = new Mahadasha();
+            SixthMD = new Mahadasha();
+            SeventhMD = new Mahadasha();
+            EigthMD = new Mahadasha();
+            NinthMD = new Mahadasha();
         }
     }
 }
