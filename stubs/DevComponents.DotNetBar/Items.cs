@@ -353,7 +353,12 @@ namespace DevComponents.DotNetBar
 
         internal override Size MeasureView()
         {
-            Size preferred = View.GetPreferredSize(Size.Empty);
+            // measured from the text and image, not from the button's present size (Mono returns that)
+            Size preferred = TextRenderer.MeasureText(View.Text, View.Font);
+            if (image != null)
+            {
+                preferred = new Size(Math.Max(preferred.Width, image.Width), preferred.Height + image.Height);
+            }
             return new Size(Math.Max(preferred.Width + 12, 72), Math.Max(preferred.Height + 8, 44));
         }
 
