@@ -185,7 +185,6 @@ namespace SelbeNia
             AtlasDBAccess.placeSuccessfullyCreated = false;
             AtlasSelectionActivated = true;
             GUIManager.atlasScreen.ShowDialog();
-            LuminariesRiseSetScreen_Activated(this, EventArgs.Empty); // Mono does not raise Activated when the modal atlas closes
         }
 
         /// <summary>

@@ -260,7 +260,6 @@ namespace SelbeNia
             AtlasDBAccess.placeSuccessfullyCreated = false;
             AtlasSelectionActivated = true;
             GUIManager.atlasScreen.ShowDialog();
-            PlanetTransitFinder_Activated(this, EventArgs.Empty); // Mono does not raise Activated when the modal atlas closes
         }
 
         /// <summary>
