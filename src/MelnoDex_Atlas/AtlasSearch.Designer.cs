@@ -117,6 +117,7 @@ namespace MelnoDex_Atlas
             this.Name = "AtlasSearch";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Atlas Search";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AtlasSearch_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

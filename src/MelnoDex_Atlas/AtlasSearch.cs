@@ -11,6 +11,7 @@ namespace MelnoDex_Atlas
     {
         #region Fields and constructor
         private List<AtlasPlace> foundPlaces = new List<AtlasPlace>();
+        private readonly Form callerForm = Form.ActiveForm;
 
         /// <summary>
         /// Constructor
@@ -85,6 +86,18 @@ namespace MelnoDex_Atlas
             AtlasDBAccess.placeSuccessfullyCreated = true;
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// Hands the tool window that opened the atlas back its activation, in which it takes the place
+        /// </summary>
+        private void AtlasSearch_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            MelnoDex_BaseForms.ToolWindow caller = callerForm as MelnoDex_BaseForms.ToolWindow;
+            if (caller != null)
+            {
+                caller.ReturnFromAtlas();
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using MelnoDex_Atlas;
 
 namespace MelnoDex_BaseForms
 {
@@ -43,6 +44,49 @@ namespace MelnoDex_BaseForms
         private void btnToolWindowExit_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        #endregion
+
+        #region Atlas
+
+        /// <summary>True from the opening of the atlas by this window until the place chosen there is taken.</summary>
+        private bool atlasOpened = false;
+
+        /// <summary>
+        /// Opens the atlas to choose another place; the window's Activated handler takes it with TakeAtlasPlace.
+        /// </summary>
+        protected void OpenAtlas()
+        {
+            this.Cursor = Cursors.WaitCursor;
+            SelbeNia.GUIManager.atlasScreen = new AtlasSearch();
+            AtlasDBAccess.placeSuccessfullyCreated = false;
+            atlasOpened = true;
+            SelbeNia.GUIManager.atlasScreen.ShowDialog();
+        }
+
+        /// <summary>
+        /// Back from the atlas dialog: raises Activated, as Windows does when the dialog closes (Mono does not),
+        /// so that the screen's Activated handler takes the place chosen.
+        /// </summary>
+        internal void ReturnFromAtlas()
+        {
+            OnActivated(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The place chosen in the atlas that this window opened, once; null when none was chosen.
+        /// </summary>
+        protected AtlasPlace TakeAtlasPlace()
+        {
+            this.Cursor = Cursors.Default;
+            if (!AtlasDBAccess.placeSuccessfullyCreated || !atlasOpened)
+            {
+                return null;
+            }
+            AtlasDBAccess.placeSuccessfullyCreated = false;
+            atlasOpened = false;
+            return AtlasDBAccess.aPlace;
         }
 
         #endregion

@@ -17,8 +17,6 @@ namespace SelbeNia
         /// <summary>The place whose sunrise the ghatis are counted from.</summary>
         private Place ghatiPlace;
 
-        /// <summary>True while the atlas opened from this screen may hand back a place.</summary>
-        private bool AtlasSelectionActivated = false;
 
         /// <summary>The last conversion done (null before the first).</summary>
         private GVConverter lastConversion = null;
@@ -129,11 +127,7 @@ namespace SelbeNia
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
-            GUIManager.atlasScreen = new AtlasSearch();
-            AtlasDBAccess.placeSuccessfullyCreated = false;
-            AtlasSelectionActivated = true;
-            GUIManager.atlasScreen.ShowDialog();
+            OpenAtlas();
         }
 
         /// <summary>
@@ -141,14 +135,11 @@ namespace SelbeNia
         /// </summary>
         private void GhatiConverter_Activated(object sender, EventArgs e)
         {
-            Cursor = Cursors.Default;
-            if (AtlasDBAccess.placeSuccessfullyCreated && AtlasSelectionActivated)
+            AtlasPlace chosen = TakeAtlasPlace();
+            if (chosen != null)
             {
-                AtlasPlace chosen = AtlasDBAccess.aPlace;
                 ghatiPlace = new Place(chosen.PlaceName, chosen.RegionName, chosen.CountryName, chosen.PlaceGMTOffSet, chosen.PlaceLongitude, chosen.PlaceLatitude);
                 FillPlaceText();
-                AtlasDBAccess.placeSuccessfullyCreated = false;
-                AtlasSelectionActivated = false;
             }
         }
 

@@ -21,8 +21,6 @@ namespace SelbeNia
         /// <summary>The place whose lagna is searched.</summary>
         private Place lagnaPlace;
 
-        /// <summary>True while the atlas opened from this screen may hand back a place.</summary>
-        private bool AtlasSelectionActivated = false;
 
         #endregion
 
@@ -221,11 +219,7 @@ namespace SelbeNia
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
-            GUIManager.atlasScreen = new AtlasSearch();
-            AtlasDBAccess.placeSuccessfullyCreated = false;
-            AtlasSelectionActivated = true;
-            GUIManager.atlasScreen.ShowDialog();
+            OpenAtlas();
         }
 
         /// <summary>
@@ -233,14 +227,11 @@ namespace SelbeNia
         /// </summary>
         private void LagnaRiseTimeCalculator_Activated(object sender, EventArgs e)
         {
-            Cursor = Cursors.Default;
-            if (AtlasDBAccess.placeSuccessfullyCreated && AtlasSelectionActivated)
+            AtlasPlace chosen = TakeAtlasPlace();
+            if (chosen != null)
             {
-                AtlasPlace chosen = AtlasDBAccess.aPlace;
                 lagnaPlace = new Place(chosen.PlaceName, chosen.RegionName, chosen.CountryName, chosen.PlaceGMTOffSet, chosen.PlaceLongitude, chosen.PlaceLatitude);
                 FillPlaceText();
-                AtlasDBAccess.placeSuccessfullyCreated = false;
-                AtlasSelectionActivated = false;
             }
         }
 

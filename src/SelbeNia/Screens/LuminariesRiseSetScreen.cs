@@ -14,8 +14,6 @@ namespace SelbeNia
     {
         #region Fields
 
-        /// <summary>True from the opening of the atlas by this window until the window is active again.</summary>
-        private bool AtlasSelectionActivated = false;
 
         #endregion
 
@@ -180,11 +178,7 @@ namespace SelbeNia
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
-            GUIManager.atlasScreen = new AtlasSearch();
-            AtlasDBAccess.placeSuccessfullyCreated = false;
-            AtlasSelectionActivated = true;
-            GUIManager.atlasScreen.ShowDialog();
+            OpenAtlas();
         }
 
         /// <summary>
@@ -192,17 +186,16 @@ namespace SelbeNia
         /// </summary>
         private void LuminariesRiseSetScreen_Activated(object sender, EventArgs e)
         {
-            Cursor = Cursors.Default;
-            if (AtlasDBAccess.placeSuccessfullyCreated && AtlasSelectionActivated)
+            AtlasPlace chosen = TakeAtlasPlace();
+            if (chosen != null)
             {
-                LuminariesRiseSet.PlaceName = AtlasDBAccess.aPlace.PlaceName;
-                LuminariesRiseSet.RegionName = AtlasDBAccess.aPlace.RegionName;
-                LuminariesRiseSet.CountryName = AtlasDBAccess.aPlace.CountryName;
-                LuminariesRiseSet.GivenLongitude = AtlasDBAccess.aPlace.PlaceLongitude;
-                LuminariesRiseSet.GivenLatitude = AtlasDBAccess.aPlace.PlaceLatitude;
-                LuminariesRiseSet.GivenGMT = AtlasDBAccess.aPlace.PlaceGMTOffSet;
+                LuminariesRiseSet.PlaceName = chosen.PlaceName;
+                LuminariesRiseSet.RegionName = chosen.RegionName;
+                LuminariesRiseSet.CountryName = chosen.CountryName;
+                LuminariesRiseSet.GivenLongitude = chosen.PlaceLongitude;
+                LuminariesRiseSet.GivenLatitude = chosen.PlaceLatitude;
+                LuminariesRiseSet.GivenGMT = chosen.PlaceGMTOffSet;
                 ShowPlace();
-                AtlasDBAccess.placeSuccessfullyCreated = false;
             }
         }
 

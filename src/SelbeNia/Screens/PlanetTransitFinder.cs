@@ -24,8 +24,6 @@ namespace SelbeNia
         /// <summary>Most steps of one search for lord changes (each step is a planet of the engine, about 3 KB and 0.15 ms).</summary>
         private const int MaximumSteps = 50000;
 
-        /// <summary>True from the opening of the atlas by this window until the window is active again.</summary>
-        private bool AtlasSelectionActivated = false;
 
         #endregion
 
@@ -255,11 +253,7 @@ namespace SelbeNia
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
-            GUIManager.atlasScreen = new AtlasSearch();
-            AtlasDBAccess.placeSuccessfullyCreated = false;
-            AtlasSelectionActivated = true;
-            GUIManager.atlasScreen.ShowDialog();
+            OpenAtlas();
         }
 
         /// <summary>
@@ -267,17 +261,16 @@ namespace SelbeNia
         /// </summary>
         private void PlanetTransitFinder_Activated(object sender, EventArgs e)
         {
-            Cursor = Cursors.Default;
-            if (AtlasDBAccess.placeSuccessfullyCreated && AtlasSelectionActivated)
+            AtlasPlace chosen = TakeAtlasPlace();
+            if (chosen != null)
             {
-                PlanetTransitCalculator.placeName = AtlasDBAccess.aPlace.PlaceName;
-                PlanetTransitCalculator.rgName = AtlasDBAccess.aPlace.RegionName;
-                PlanetTransitCalculator.cnName = AtlasDBAccess.aPlace.CountryName;
-                PlanetTransitCalculator.Longitude = AtlasDBAccess.aPlace.PlaceLongitude;
-                PlanetTransitCalculator.Latitude = AtlasDBAccess.aPlace.PlaceLatitude;
-                PlanetTransitCalculator.GMTOffSet = AtlasDBAccess.aPlace.PlaceGMTOffSet;
+                PlanetTransitCalculator.placeName = chosen.PlaceName;
+                PlanetTransitCalculator.rgName = chosen.RegionName;
+                PlanetTransitCalculator.cnName = chosen.CountryName;
+                PlanetTransitCalculator.Longitude = chosen.PlaceLongitude;
+                PlanetTransitCalculator.Latitude = chosen.PlaceLatitude;
+                PlanetTransitCalculator.GMTOffSet = chosen.PlaceGMTOffSet;
                 ShowPlace();
-                AtlasDBAccess.placeSuccessfullyCreated = false;
             }
         }
 

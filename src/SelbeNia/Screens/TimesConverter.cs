@@ -17,8 +17,6 @@ namespace SelbeNia
         /// <summary>The place whose longitude and time zone are used.</summary>
         private Place timePlace;
 
-        /// <summary>True while the atlas opened from this screen may hand back a place.</summary>
-        private bool AtlasSelectionActivated = false;
 
         /// <summary>The time last converted to (DateTime.MinValue before the first conversion).</summary>
         private DateTime convertedTime = DateTime.MinValue;
@@ -117,11 +115,7 @@ namespace SelbeNia
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
         {
-            Cursor = Cursors.WaitCursor;
-            GUIManager.atlasScreen = new AtlasSearch();
-            AtlasDBAccess.placeSuccessfullyCreated = false;
-            AtlasSelectionActivated = true;
-            GUIManager.atlasScreen.ShowDialog();
+            OpenAtlas();
         }
 
         /// <summary>
@@ -129,14 +123,11 @@ namespace SelbeNia
         /// </summary>
         private void TimesConverter_Activated(object sender, EventArgs e)
         {
-            Cursor = Cursors.Default;
-            if (AtlasDBAccess.placeSuccessfullyCreated && AtlasSelectionActivated)
+            AtlasPlace chosen = TakeAtlasPlace();
+            if (chosen != null)
             {
-                AtlasPlace chosen = AtlasDBAccess.aPlace;
                 timePlace = new Place(chosen.PlaceName, chosen.RegionName, chosen.CountryName, chosen.PlaceGMTOffSet, chosen.PlaceLongitude, chosen.PlaceLatitude);
                 FillPlaceText();
-                AtlasDBAccess.placeSuccessfullyCreated = false;
-                AtlasSelectionActivated = false;
             }
         }
 
