@@ -14,10 +14,10 @@ namespace MelnoDex_Controls
     {
         #region Public Methods
         /// <summary>
-        /// Prints the text with the control's font, in a print preview dialog or straight to the default printer.
+        /// Prints the text with the control's font, straight to the default printer or in a print preview dialog.
         /// </summary>
-        /// <param name="showPreview">True to show a print preview dialog, false to print directly.</param>
-        public void Print(bool showPreview)
+        /// <param name="printDirectly">True to print directly, false to show a print preview dialog.</param>
+        public void Print(bool printDirectly)
         {
             string[] lines = Lines;
             int lineIndex = 0;
@@ -28,7 +28,9 @@ namespace MelnoDex_Controls
                 document.BeginPrint += (sender, e) => lineIndex = 0;
                 document.PrintPage += (sender, e) =>
                 {
-                    RectangleF page = e.MarginBounds;
+                    // Laid out in points: Mono's printer output draws text wider than MeasureString gives in the Display unit
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    RectangleF page = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                     float lineHeight = Font.GetHeight(e.Graphics);
                     float y = page.Top;
                     while (lineIndex < lines.Length)
@@ -45,17 +47,17 @@ namespace MelnoDex_Controls
                     e.HasMorePages = lineIndex < lines.Length;
                 };
 
-                if (showPreview)
+                if (printDirectly)
+                {
+                    document.Print();
+                }
+                else
                 {
                     using (PrintPreviewDialog dialog = new PrintPreviewDialog())
                     {
                         dialog.Document = document;
                         dialog.ShowDialog();
                     }
-                }
-                else
-                {
-                    document.Print();
                 }
             }
         }

@@ -373,12 +373,12 @@ namespace JyotishyaDeepika.Tests
         }
 
         /// <summary>The text without white space, as table cells wrap their lines.</summary>
-        private static string Squeeze(string text)
+        internal static string Squeeze(string text)
         {
             return Regex.Replace(text, @"\s+", "");
         }
 
-        private static string PdfText(string path)
+        internal static string PdfText(string path)
         {
             string text = "";
             using (PdfDocument document = PdfDocument.Open(path))

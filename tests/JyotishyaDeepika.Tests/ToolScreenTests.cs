@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using MelnoDex_Atlas;
@@ -131,6 +134,48 @@ namespace JyotishyaDeepika.Tests
                     Assert.Equal(time.ToString(), item.Text);
                     Assert.Equal(((NakshatraNames)(StarIndex(moon.PlanetDecimalLongitude) + 1)).ToString(), item.SubItems[3].Text);
                     Assert.Equal(lagna.CuspRasiD1.RasiSanskritName + " (" + lagna.CuspRasiD1.RasiLord + ")", item.SubItems[6].Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void EndingTimesPrintInFullWithoutPreviewAndShowInThePreviewWithIt()
+        {
+            using (PanchangaGeneratorScreen screen = new PanchangaGeneratorScreen("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt, EphePath,
+                KpAyanamsha, false, false, 3.3, 365.25))
+            {
+                WaitFor(Field<BackgroundWorker>(screen, "panGenWorker"));
+                screen.Show();
+                Field<ListView>(screen, "lvEphemerisGenerator").Items[1].Selected = true;
+                Assert.StartsWith("Please Note: ", Assert.Single(ModalDialogs.Answer(() => Call(screen, "lvEphemerisGenerator_DoubleClick", null, EventArgs.Empty))));
+                WaitFor(Field<BackgroundWorker>(screen, "endingTimesCalculator"));
+                WaitFor(Field<BackgroundWorker>(screen, "yogaKaranaCalculator"));
+                string[] lines = Field<RichTextBox>(screen, "rtbEndingTimes").Lines.Where(line => line.Trim().Length > 0).ToArray();
+                Assert.Contains(lines, line => Regex.IsMatch(line, "Nakshatra Ends On: .* at: .*[0-9]{2}$"));
+
+                Assert.StartsWith("PrintPreviewDialog", Assert.Single(ModalDialogs.Answer(() => Call(screen, "btnPrintWithPreview_Click", null, EventArgs.Empty))));
+
+                // the default printer is CUPS' PDF printer (setup.sh): the job becomes a PDF in ~/PDF
+                string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF");
+                DateTime sent = DateTime.Now.AddSeconds(-1);
+                Assert.Empty(ModalDialogs.Answer(() => Call(screen, "btnPrintWithoutPreview_Click", null, EventArgs.Empty)));
+                string text = null;
+                for (Stopwatch watch = Stopwatch.StartNew(); text == null; Thread.Sleep(200))
+                {
+                    Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "no PDF was printed");
+                    string printed = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").FirstOrDefault(file => File.GetLastWriteTime(file) >= sent) : null;
+                    try
+                    {
+                        text = printed == null ? null : ReportAndExportTests.PdfText(printed);
+                    }
+                    catch (Exception)
+                    {
+                        // still being written
+                    }
+                }
+                foreach (string line in lines)
+                {
+                    Assert.Contains(ReportAndExportTests.Squeeze(line), text);
                 }
             }
         }

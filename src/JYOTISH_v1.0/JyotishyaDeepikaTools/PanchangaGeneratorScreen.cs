@@ -548,12 +548,12 @@ namespace SelbeNia
 
         private void btnPrintWithPreview_Click(object sender, EventArgs e)
         {
-            rtbEndingTimes.Print(true);
+            rtbEndingTimes.Print(false);
         }
 
         private void btnPrintWithoutPreview_Click(object sender, EventArgs e)
         {
-            rtbEndingTimes.Print(false);
+            rtbEndingTimes.Print(true);
         }
 
         private void PanchangaGeneratorScreen_FormClosed_1(object sender, FormClosedEventArgs e)
