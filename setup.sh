@@ -9,7 +9,7 @@ if [ "$(id -u)" != 0 ]; then SUDO=sudo; fi
 export DEBIAN_FRONTEND=noninteractive
 $SUDO apt-get update -qq
 $SUDO apt-get install -y -qq mono-complete libgdiplus xvfb xauth libswe2.0 fonts-dejavu-core \
-    libsqlite3-0 sqlite3 cups printer-driver-cups-pdf imagemagick poppler-utils xdg-utils >/dev/null
+    libsqlite3-0 sqlite3 cups printer-driver-cups-pdf imagemagick poppler-utils >/dev/null
 
 # Data files: <Personal folder>/Jyotishya Deepika v 3 DataFiles (Mono's Personal folder is $HOME)
 DATA="$HOME/Jyotishya Deepika v 3 DataFiles"

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using MelnoDex_Atlas;
 
@@ -25,18 +26,6 @@ namespace MelnoDex_BaseForms
         #endregion
 
         #region Event Handlers
-
-        /// <summary>
-        /// Shows the window title in the ribbon header as well.
-        /// </summary>
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            if (this.toolWindowRibbonControl != null)
-            {
-                this.toolWindowRibbonControl.Text = this.Text;
-            }
-        }
 
         /// <summary>
         /// Exit entry of the application menu: closes the tool window.
@@ -87,6 +76,45 @@ namespace MelnoDex_BaseForms
             AtlasDBAccess.placeSuccessfullyCreated = false;
             atlasOpened = false;
             return AtlasDBAccess.aPlace;
+        }
+
+        /// <summary>
+        /// Shows a place in the location tab, in the form the ephemeris screen shows the place chosen in the atlas.
+        /// </summary>
+        protected void ShowPlace(string placeName, string regionName, string countryName, double longitude, double latitude, double gmtOffSet)
+        {
+            double[] d_dms = SelbeNia.GUIManager.RemoveNegativeSign(SelbeNia.BasicCalculator.DecimalToDMSHMS(longitude));
+            double[] l_dms = SelbeNia.GUIManager.RemoveNegativeSign(SelbeNia.BasicCalculator.DecimalToDMSHMS(latitude));
+            this.txtPlaceDisplay.Text = placeName + " : " + regionName + " : \n" + countryName + " : \nLongitude: " +
+                                        d_dms[0] + " D " + d_dms[1] + " M " + d_dms[2] + " S" + (longitude >= 0 ? "East" : "West") + " : \nLatitude: " +
+                                        l_dms[0] + " D " + l_dms[1] + " M " + l_dms[2] + " S" + (latitude >= 0 ? "North" : "South") +
+                                        " : \nUTC Offset : " + gmtOffSet;
+        }
+
+        #endregion
+
+        #region Input
+
+        /// <summary>
+        /// Reads a whole number from 0 to max out of a text box.
+        /// </summary>
+        /// <param name="box">The text box</param>
+        /// <param name="name">Name of the number in the message</param>
+        /// <param name="max">Largest value allowed</param>
+        /// <param name="error">Set to the message for the user (if not set yet) when the box does not hold such a number</param>
+        /// <returns>The number read (0 when it cannot be read)</returns>
+        protected static int ReadWholeNumber(TextBox box, string name, int max, ref string error)
+        {
+            int value;
+            if (!int.TryParse(box.Text.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out value) || value < 0 || value > max)
+            {
+                if (error == null)
+                {
+                    error = name + " must be a whole number from 0 to " + max + ".";
+                }
+                return 0;
+            }
+            return value;
         }
 
         #endregion

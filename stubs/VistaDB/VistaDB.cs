@@ -16,9 +16,7 @@ namespace VistaDB
     /// </summary>
     public enum VistaDBDatabaseOpenMode
     {
-        ExclusiveReadWrite,
-        NonexclusiveReadWrite,
-        NonexclusiveReadOnly
+        NonexclusiveReadWrite
     }
 }
 
@@ -82,76 +80,39 @@ namespace VistaDB.Provider
         }
 
         /// <summary>
-        /// How the file is opened.
+        /// How the file is opened (SQLite opens it for reading and writing).
         /// </summary>
-        public VistaDBDatabaseOpenMode OpenMode
-        {
-            get { return ContainsKey("Open Mode") ? (VistaDBDatabaseOpenMode)Enum.Parse(typeof(VistaDBDatabaseOpenMode), (string)this["Open Mode"]) : VistaDBDatabaseOpenMode.NonexclusiveReadWrite; }
-            set { this["Open Mode"] = value.ToString(); }
-        }
+        public VistaDBDatabaseOpenMode OpenMode { get; set; }
         #endregion
     }
 
     /// <summary>
     /// A connection to a database file, held open as an SQLite connection.
     /// </summary>
-    public class VistaDBConnection : DbConnection
+    public class VistaDBConnection : IDisposable
     {
         #region Fields and constructor
         internal readonly SqliteConnection Inner = new SqliteConnection();
-        private string connectionString;
+        private readonly string path;
 
         /// <summary>
         /// A connection for the given connection string.
         /// </summary>
         public VistaDBConnection(string connectionString)
         {
-            ConnectionString = connectionString;
+            VistaDBConnectionStringBuilder builder = new VistaDBConnectionStringBuilder();
+            builder.ConnectionString = connectionString;
+            path = builder.DataSource.Replace('\\', Path.DirectorySeparatorChar);
+            Inner.ConnectionString = "Data Source=" + path;
         }
         #endregion
 
-        #region DbConnection
-        public override string ConnectionString
-        {
-            get { return connectionString; }
-            set
-            {
-                connectionString = value;
-                VistaDBConnectionStringBuilder builder = new VistaDBConnectionStringBuilder();
-                builder.ConnectionString = value;
-                string path = builder.DataSource.Replace('\\', Path.DirectorySeparatorChar);
-                Inner.ConnectionString = "Data Source=" + path + (builder.OpenMode == VistaDBDatabaseOpenMode.NonexclusiveReadOnly ? ";Read Only=True" : "");
-            }
-        }
-
-        public override string DataSource
-        {
-            get { return Inner.DataSource; }
-        }
-
-        public override string Database
-        {
-            get { return Inner.Database; }
-        }
-
-        public override string ServerVersion
-        {
-            get { return Inner.ServerVersion; }
-        }
-
-        public override ConnectionState State
-        {
-            get { return Inner.State; }
-        }
-
+        #region Connection
         /// <summary>
         /// Opens the database file; a file that does not exist is an error, as it is for VistaDB.
         /// </summary>
-        public override void Open()
+        public void Open()
         {
-            VistaDBConnectionStringBuilder builder = new VistaDBConnectionStringBuilder();
-            builder.ConnectionString = connectionString;
-            string path = builder.DataSource.Replace('\\', Path.DirectorySeparatorChar);
             if (!File.Exists(path))
             {
                 throw new FileNotFoundException("Database file not found", path);
@@ -159,33 +120,20 @@ namespace VistaDB.Provider
             Inner.Open();
         }
 
-        public override void Close()
+        /// <summary>
+        /// Closes the connection.
+        /// </summary>
+        public void Close()
         {
             Inner.Close();
         }
 
-        public override void ChangeDatabase(string databaseName)
+        /// <summary>
+        /// Frees the connection.
+        /// </summary>
+        public void Dispose()
         {
-            Inner.ChangeDatabase(databaseName);
-        }
-
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
-        {
-            return Inner.BeginTransaction(isolationLevel);
-        }
-
-        protected override DbCommand CreateDbCommand()
-        {
-            return Inner.CreateCommand();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                Inner.Dispose();
-            }
-            base.Dispose(disposing);
+            Inner.Dispose();
         }
         #endregion
     }

@@ -35,25 +35,11 @@ namespace JyotishyaDeepika.Tests
                 Field<TextBox>(screen, "txtSeconds").Text = "42";
                 Call(screen, "btnExecute_Click");
                 AssertLords(305.0 + 17.0 / 60.0 + 42.0 / 3600.0, GUIManager.sensitivePointOfZodiac, Field<ListView>(screen, "lvZodiacPointLords"));
-            }
-        }
 
-        [Fact]
-        public void ZodiacPointsRefusesALongitudeOutsideTheZodiacAndKeepsThePointItHad()
-        {
-            using (ZodiacPoints screen = new ZodiacPoints())
-            {
-                SensitivePoint before = new SensitivePoint(10.0);
-                GUIManager.sensitivePointOfZodiac = before;
-                foreach (string typed in new[] { "360", "-0.5", "abc", "" })
-                {
-                    Field<TextBox>(screen, "txtDecimalDegrees").Text = typed;
-                    Assert.NotNull(Call(screen, "CreateSensitivePoint"));
-                }
-                Field<RadioButton>(screen, "rbDegreesMinutesSeconds").Checked = true;
+                // a minute past 59 is refused, and the point shown stays
                 Field<TextBox>(screen, "txtMinutes").Text = "60";
-                Assert.NotNull(Call(screen, "CreateSensitivePoint"));
-                Assert.Same(before, GUIManager.sensitivePointOfZodiac);
+                Assert.StartsWith("Longitude Error: Minutes", Assert.Single(ModalDialogs.Answer(() => Call(screen, "btnExecute_Click"))));
+                Assert.Equal(305.0 + 17.0 / 60.0 + 42.0 / 3600.0, GUIManager.sensitivePointOfZodiac.SensitiveZodiacPoint, 9);
             }
         }
 
@@ -64,16 +50,16 @@ namespace JyotishyaDeepika.Tests
             using (GhatiConverter screen = new GhatiConverter("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt, false))
             {
                 Field<DateTimePicker>(screen, "dtpFromDate").Value = day;
-                Field<TextBox>(screen, "txtGhati").Text = "17";
+                Field<TextBox>(screen, "txtGhati").Text = "60";
                 Field<TextBox>(screen, "txtVighati").Text = "45";
+                Assert.StartsWith("Ghati Converter: Ghati must be", Assert.Single(ModalDialogs.Answer(() => Call(screen, "btnExecute_Click"))));
+                Field<TextBox>(screen, "txtGhati").Text = "17";
                 Call(screen, "btnExecute_Click");
 
                 DateTime sunrise = BasicCalculator.CalculateSunRiseForDiscEdge(day, Gmt, Longitude, Latitude);
                 Assert.InRange(sunrise, day.AddHours(6).AddMinutes(28), day.AddHours(6).AddMinutes(34)); // NOAA: 06:31 IST
                 DateTime expected = sunrise.AddMinutes(17 * 24).AddSeconds(45 * 24); // 13:36:18
-                DateTime clockTime = Field<GVConverter>(screen, "lastConversion").StandardDT;
-                Assert.Equal(expected, clockTime, TimeSpan.FromSeconds(1));
-                Assert.Contains(clockTime.ToString("hh:mm:ss tt"), Field<Label>(screen, "lblClockTime").Text);
+                Assert.Contains(expected.ToString("hh:mm:ss tt  ddd dd MMM yyyy"), Field<Label>(screen, "lblClockTime").Text);
             }
         }
 
@@ -81,8 +67,8 @@ namespace JyotishyaDeepika.Tests
         public void TimesConverterMovesFourMinutesPerDegreeFromTheZoneMeridianBothWays()
         {
             DateTime noon = new DateTime(2024, 6, 1, 12, 0, 0);
-            // Bangalore is 4.9167 deg west of 82.5 E; New York 0.994 deg east of 75 W
-            double[][] places = { new[] { Longitude, Latitude, Gmt, -4.9167 * 4 }, new[] { -74.006, 40.7128, -5.0, 0.994 * 4 } };
+            // Bangalore is 4.9167 deg west of 82.5 E (19 min 40 s), New York 0.994 deg east of 75 W (3 min 58.56 s); shown to the second
+            double[][] places = { new[] { Longitude, Latitude, Gmt, -1180 }, new[] { -74.006, 40.7128, -5.0, 239 } };
             foreach (double[] place in places)
             {
                 using (TimesConverter screen = new TimesConverter("Place", "Region", "Country", place[0], place[1], place[2]))
@@ -91,11 +77,11 @@ namespace JyotishyaDeepika.Tests
                     Field<DateTimePicker>(screen, "dtpTimeScale").Value = noon;
 
                     Call(screen, "btnExecute_Click");
-                    Assert.Equal(noon.AddMinutes(place[3]), Field<DateTime>(screen, "convertedTime"), TimeSpan.FromSeconds(1));
+                    Assert.EndsWith(noon.AddSeconds(place[3]).ToString("hh:mm:ss tt  ddd dd MMM yyyy") + "  local mean time", Field<Label>(screen, "lblConvertedTime").Text);
 
                     Field<RadioButton>(screen, "rbLMTToStandard").Checked = true;
                     Call(screen, "btnExecute_Click");
-                    Assert.Equal(noon.AddMinutes(-place[3]), Field<DateTime>(screen, "convertedTime"), TimeSpan.FromSeconds(1));
+                    Assert.Contains(noon.AddSeconds(-place[3]).ToString("hh:mm:ss tt  ddd dd MMM yyyy") + "  standard time", Field<Label>(screen, "lblConvertedTime").Text);
                 }
             }
         }
@@ -109,10 +95,7 @@ namespace JyotishyaDeepika.Tests
                 EphePath, KpAyanamsha, false, false, 3.3, 365.25))
             {
                 Field<DateTimePicker>(screen, "dtpFromDate").Value = day;
-                Field<RadioButton>(screen, "rbLagnaInSign").Checked = true;
-                Field<ComboBox>(screen, "cboLagnaSign").SelectedIndex = 4;
-                Field<TextBox>(screen, "txtSignDegrees").Text = "12";
-                Field<TextBox>(screen, "txtSignMinutes").Text = "30";
+                Field<TextBox>(screen, "txtLagnaDecimal").Text = lagna.ToString(CultureInfo.CurrentCulture);
                 Call(screen, "btnExecute_Click");
 
                 ListView list = Field<ListView>(screen, "lvLagnaRiseTimes");

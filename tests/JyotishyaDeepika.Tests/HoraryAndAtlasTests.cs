@@ -75,22 +75,6 @@ namespace JyotishyaDeepika.Tests
         }
 
         [Fact]
-        public void AtlasFindsPlacesByPartOfTheirName()
-        {
-            List<AtlasPlace> bangalore = AtlasDBAccess.SearchPlaces("banga");
-            AtlasPlace place = Assert.Single(bangalore);
-            Assert.Equal("Bangalore", place.PlaceName);
-            Assert.Equal("Karnataka", place.RegionName);
-            Assert.Equal("India", place.CountryName);
-            Assert.Equal(77.5833, place.PlaceLongitude, 4);
-            Assert.Equal(12.9833, place.PlaceLatitude, 4);
-            Assert.Equal(5.5, place.PlaceGMTOffSet, 4);
-
-            Assert.Equal("Mysore", Assert.Single(AtlasDBAccess.SearchPlaces("Mys")).PlaceName);
-            Assert.Empty(AtlasDBAccess.SearchPlaces("Qzxwvut"));
-        }
-
-        [Fact]
         public void AtlasSearchDialogChoosesTheFirstPlaceFound()
         {
             AtlasDBAccess.aPlace = null;

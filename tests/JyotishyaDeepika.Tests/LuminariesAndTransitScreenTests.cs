@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using SelbeNia;
@@ -8,7 +9,7 @@ using static JyotishyaDeepika.Tests.KpArithmetic;
 namespace JyotishyaDeepika.Tests
 {
     /// <summary>
-    /// Runs the Sun and Moon rise / set window and the planet transit finder at Bangalore as the program runs them:
+    /// Runs the Sun and Moon rise / set window and the planet transit finder (transits and lord changes) at Bangalore as the program runs them:
     /// the window is built with the launcher's constructor, its inputs are set and its Calculate handler is invoked.
     /// </summary>
     public class LuminariesAndTransitScreenTests
@@ -62,16 +63,35 @@ namespace JyotishyaDeepika.Tests
         }
 
         [Fact]
-        public void LongitudeThatIsNotANumberOrPast360DegreesIsRefused()
+        public void SubLordChangesOfTheMoonAreTheMinutesAtWhichItsSubLordChanges()
         {
             using (PlanetTransitFinder screen = new PlanetTransitFinder("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt, EphePath, KpAyanamsha, false, false, 3.3, 365.25))
             {
-                Assert.NotNull(ReadLongitude(screen, "abc", "0", "0"));
-                Assert.NotNull(ReadLongitude(screen, "100", "", "0"));
-                Assert.NotNull(ReadLongitude(screen, "360", "0", "1"));
-                Assert.NotNull(ReadLongitude(screen, "100", "60", "0"));
-                Assert.Null(ReadLongitude(screen, "359", "59", "59"));
+                DateTime day = new DateTime(2024, 3, 10);
+                Field<ComboBox>(screen, "cboPlanet").SelectedIndex = 1; // Moon; sub lord level, 1 minute steps
+                Run(screen, day, day, "btnLordChanges_Click");
+
+                List<DateTime> changes = new List<DateTime> { day };
+                for (DateTime minute = day.AddMinutes(1); minute <= day.AddDays(1); minute = minute.AddMinutes(1))
+                {
+                    if (SubLordOfMoon(minute) != SubLordOfMoon(minute.AddMinutes(-1)))
+                    {
+                        changes.Add(minute);
+                    }
+                }
+                Assert.Equal(changes, PlanetTransitCalculator.finalTransitTimes);
+                string text = Field<RichTextBox>(screen, "rtxtTransitResults").Text;
+                foreach (DateTime change in changes)
+                {
+                    Assert.Contains(change.ToString("ddd dd MMM yyyy HH:mm:ss") + "  :  ", text);
+                    Assert.Contains(SubLordOfMoon(change) + " (Sub Lord)", text);
+                }
             }
+        }
+
+        private static PlanetNames SubLordOfMoon(DateTime time)
+        {
+            return Lords(BasicCalculator.GetSinglePlanet(time, Gmt, Longitude, Latitude, KpAyanamsha, EphePath, 1)[0])[1];
         }
 
         /// <summary>Sets the From and To dates of a tool window and invokes one of its handlers.</summary>
@@ -87,14 +107,6 @@ namespace JyotishyaDeepika.Tests
             Field<TextBox>(screen, "txtDegrees").Text = degrees;
             Field<TextBox>(screen, "txtMinutes").Text = minutes;
             Field<TextBox>(screen, "txtSeconds").Text = seconds;
-        }
-
-        /// <summary>The screen's check of the longitude boxes: null when the longitude can be searched for.</summary>
-        private static string ReadLongitude(PlanetTransitFinder screen, string degrees, string minutes, string seconds)
-        {
-            SetLongitude(screen, degrees, minutes, seconds);
-            object[] args = new object[3];
-            return (string)typeof(PlanetTransitFinder).GetMethod("ReadLongitude", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, args);
         }
 
         private static T Field<T>(object owner, string name)

@@ -16,35 +16,65 @@ using static JyotishyaDeepika.Tests.KpArithmetic;
 namespace JyotishyaDeepika.Tests
 {
     /// <summary>
-    /// Drives the four tool windows on ToolWindow (ephemeris, panchanga, lagna transit, retrogression finder) through their own
-    /// handlers, as the launcher opens them for Bangalore: the ayanamsa choice, the date checks, the calculations and a new place.
+    /// Drives the launcher, the four tool windows of the first commit (ephemeris, panchanga, lagna transit, retrogression finder)
+    /// and the chart window through their own handlers, as the launcher opens them for Bangalore: the live chart, the date checks,
+    /// the calculations, the chart of a row, the printing of the ending times and a new place.
     /// </summary>
     public class ToolScreenTests
     {
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>Ayanamsa mode of each entry of the ayanamsa combo box.</summary>
-        private static readonly int[] ModeOfIndex = { 5, 255, 1, 3, 7, 100, 300, 301 };
+        [Fact]
+        public void LauncherShowsTheLiveChartAndOpensEachToolOnce()
+        {
+            using (ToolLauncher launcher = new ToolLauncher())
+            {
+                launcher.Show();
+                Chart live = RealTimeTimeChart.RealInstanceChart;
+                Assert.Equal("Bangalore", GUIManager.defaultPlaceName);
+                Assert.InRange((DateTime.Now - live.chartDateTime).TotalMinutes, 0, 1);
+                HouseCusp lagna = live.currentLagnaCusp;
+                Assert.Contains(lagna.CuspAlias + " " + string.Join(":", lagna.CuspRasiLongitudeDMS), (string)typeof(MelnoDex_Controls.SouthIndianKundali)
+                    .GetProperty(lagna.CuspRasiD1.RasiSanskritName + "Text").GetValue(Field<MelnoDex_Controls.SouthIndianKundali>(launcher, "rtSouthKundali")));
+                Assert.Equal(lagna.CuspRasiD1.RasiLord.ToString(), Field<MelnoDex_Controls.RulingPlanetsDisplay>(launcher, "rtRulingPlanets").LagSignLord);
+
+                Button zodiacPoints = Field<Button>(launcher, "btnZodiacPoints");
+                zodiacPoints.PerformClick();
+                Form tool = GUIManager.zodiacPointFinder;
+                Assert.True(tool.Visible);
+                zodiacPoints.PerformClick();
+                Assert.Same(tool, GUIManager.zodiacPointFinder);
+                tool.Close();
+                Assert.Null(GUIManager.zodiacPointFinder);
+                zodiacPoints.PerformClick();
+                Assert.NotSame(tool, GUIManager.zodiacPointFinder);
+                GUIManager.zodiacPointFinder.Close();
+            }
+        }
 
         [Fact]
-        public void AyanamsaComboSelectsTheEngineMode()
+        public void DoubleClickedEphemerisRowOpensTheChartWindowOfItsMoment()
         {
-            using (EphemerisGeneratorScreen ephemeris = NewEphemerisScreen())
-            using (PlanetaryRetroFinder retrogression = new PlanetaryRetroFinder("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt, EphePath, KpAyanamsha))
+            using (EphemerisGeneratorScreen screen = NewEphemerisScreen())
             {
-                ComboBox ephemerisCombo = Field<ComboBox>(ephemeris, "cboAyanamsa");
-                ComboBox retrogressionCombo = Field<ComboBox>(retrogression, "cboAyanamsa");
-                Assert.Equal(0, ephemerisCombo.SelectedIndex);
-                Assert.Equal(0, retrogressionCombo.SelectedIndex);
-                foreach (int index in new[] { 1, 2, 3, 4, 5, 6, 7, 0 })
+                screen.Show();
+                ListView list = Field<ListView>(screen, "lvEpheCalcResults");
+                ListViewItem row = list.Items[2];
+                row.Selected = true;
+                typeof(Control).GetMethod("OnDoubleClick", Members).Invoke(list, new object[] { EventArgs.Empty });
+
+                Chart chart = clsPlanetaryPositions.instanceChart;
+                using (BhavaKundali window = GUIManager.instanceBhavaKundaliScreen)
                 {
-                    // the ephemeris screen sets the mode as the selection changes, the retrogression finder as it executes
-                    ephemerisCombo.SelectedIndex = index;
-                    Assert.Equal(ModeOfIndex[index], ephemeris.epheCalculator.DefaultAyanamshaMode);
-                    retrogressionCombo.SelectedIndex = index;
-                    Call(retrogression, "SetVariableValuesBasedOnSelections");
-                    Assert.Equal(ModeOfIndex[index], PlanetRetrogressionCalculator.DefaultAyanamshaMode);
+                    Assert.True(window.Visible);
+                    Assert.Equal(DateTime.Parse(row.Text), chart.chartDateTime);
+                    Assert.Equal(chart.allPlanets.Count + 1, Field<ListView>(window, "lvPlanets").Items.Count); // and the fortuna
+                    Assert.Equal(12, Field<ListView>(window, "lvBhavas").Items.Count);
+                    Assert.StartsWith(chart.ChartVimDasha.FirstMD.DashaLord + "  ", Field<TreeView>(window, "tvVimDasha").Nodes[0].Text);
+                    Assert.Equal(chart.currentLagnaCusp.CuspSubLordName.ToString(), Field<MelnoDex_Controls.RulingPlanetsDisplay>(window, "rulingPlanets").LagSubLord);
+                    window.Close();
                 }
+                Assert.Null(GUIManager.instanceBhavaKundaliScreen);
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.IO;
 using MelnoDex_Controls;
+using Siberix;
 using Siberix.Report;
 using Siberix.Report.Section;
 using Siberix.Report.Table;

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 using MelnoDex_Atlas;
 using MelnoDex_BaseForms;
@@ -16,10 +15,6 @@ namespace SelbeNia
 
         /// <summary>The place whose sunrise the ghatis are counted from.</summary>
         private Place ghatiPlace;
-
-
-        /// <summary>The last conversion done (null before the first).</summary>
-        private GVConverter lastConversion = null;
 
         #endregion
 
@@ -42,7 +37,7 @@ namespace SelbeNia
             ghatiPlace = new Place(plName, rgName, cnName, gmtOffSet, longi, lati);
             cboSunRiseDefinition.SelectedIndex = discCenterSunRise ? 1 : 0;
             dtpFromDate.Value = DateTime.Today;
-            FillPlaceText();
+            ShowPlace(ghatiPlace.PlaceName, ghatiPlace.PlaceRegion, ghatiPlace.PlaceCountry, ghatiPlace.PlaceLongitude, ghatiPlace.PlaceLatitude, ghatiPlace.PlaceTZOffSet);
         }
 
         #endregion
@@ -63,47 +58,12 @@ namespace SelbeNia
                 return error;
             }
 
-            lastConversion = new GVConverter(ghatis, vighatis, ghatiPlace, dtpFromDate.Value.Date, cboSunRiseDefinition.SelectedIndex == 1);
+            GVConverter conversion = new GVConverter(ghatis, vighatis, ghatiPlace, dtpFromDate.Value.Date, cboSunRiseDefinition.SelectedIndex == 1);
             lblClockTime.Text = ghatis + " ghati " + vighatis + " vighati after sunrise (" + cboSunRiseDefinition.Text.ToLower() + ") on " +
-                                lastConversion.GivenDate.ToString("ddd dd MMM yyyy") + " at " + ghatiPlace.PlaceName + " is" + Environment.NewLine +
-                                lastConversion.StandardDT.ToString("hh:mm:ss tt  ddd dd MMM yyyy") + "  (standard time, UTC " +
+                                conversion.GivenDate.ToString("ddd dd MMM yyyy") + " at " + ghatiPlace.PlaceName + " is" + Environment.NewLine +
+                                conversion.StandardDT.ToString("hh:mm:ss tt  ddd dd MMM yyyy") + "  (standard time, UTC " +
                                 ghatiPlace.PlaceTZOffSet.ToString("+0.##;-0.##") + ")";
             return null;
-        }
-
-        /// <summary>
-        /// Reads a whole number from 0 to max out of a text box.
-        /// </summary>
-        /// <param name="box">The text box</param>
-        /// <param name="name">Name of the number in the message</param>
-        /// <param name="max">Largest value allowed</param>
-        /// <param name="error">Set to the message for the user (if not set yet) when the box does not hold such a number</param>
-        /// <returns>The number read (0 when it cannot be read)</returns>
-        private static int ReadWholeNumber(TextBox box, string name, int max, ref string error)
-        {
-            int value;
-            if (!int.TryParse(box.Text.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out value) || value < 0 || value > max)
-            {
-                if (error == null)
-                {
-                    error = name + " must be a whole number from 0 to " + max + ".";
-                }
-                return 0;
-            }
-            return value;
-        }
-
-        /// <summary>
-        /// Shows the place in use in the location tab.
-        /// </summary>
-        private void FillPlaceText()
-        {
-            double[] lon = GUIManager.RemoveNegativeSign(BasicCalculator.DecimalToDMSHMS(ghatiPlace.PlaceLongitude));
-            double[] lat = GUIManager.RemoveNegativeSign(BasicCalculator.DecimalToDMSHMS(ghatiPlace.PlaceLatitude));
-            txtPlaceDisplay.Text = ghatiPlace.PlaceName + " : " + ghatiPlace.PlaceRegion + " : " + ghatiPlace.PlaceCountry + Environment.NewLine +
-                                   "Longitude: " + lon[0] + ":" + lon[1] + ":" + lon[2] + (ghatiPlace.PlaceLongitude >= 0.0 ? " E" : " W") +
-                                   " : Latitude: " + lat[0] + ":" + lat[1] + ":" + lat[2] + (ghatiPlace.PlaceLatitude >= 0.0 ? " N" : " S") +
-                                   Environment.NewLine + "UTC Offset: " + ghatiPlace.PlaceTZOffSet;
         }
 
         #endregion
@@ -139,7 +99,7 @@ namespace SelbeNia
             if (chosen != null)
             {
                 ghatiPlace = new Place(chosen.PlaceName, chosen.RegionName, chosen.CountryName, chosen.PlaceGMTOffSet, chosen.PlaceLongitude, chosen.PlaceLatitude);
-                FillPlaceText();
+                ShowPlace(ghatiPlace.PlaceName, ghatiPlace.PlaceRegion, ghatiPlace.PlaceCountry, ghatiPlace.PlaceLongitude, ghatiPlace.PlaceLatitude, ghatiPlace.PlaceTZOffSet);
             }
         }
 

@@ -11,24 +11,10 @@ namespace SelbeNia
 
         /// <summary>Input of the lagna degree (top of the work area).</summary>
         private System.Windows.Forms.Panel pnlLagnaInput;
-        /// <summary>The lagna is typed as decimal degrees.</summary>
-        private System.Windows.Forms.RadioButton rbLagnaDecimal;
-        /// <summary>The lagna is typed as a sign with degrees and minutes in it.</summary>
-        private System.Windows.Forms.RadioButton rbLagnaInSign;
+        private System.Windows.Forms.Label lblLagnaDecimal;
         /// <summary>Lagna in decimal degrees (0 up to 360).</summary>
         private System.Windows.Forms.TextBox txtLagnaDecimal;
-        /// <summary>Sign of the lagna (Mesha to Meena).</summary>
-        private System.Windows.Forms.ComboBox cboLagnaSign;
-        /// <summary>Degrees of the lagna in its sign (0 to 29).</summary>
-        private System.Windows.Forms.TextBox txtSignDegrees;
-        /// <summary>Minutes of the lagna (0 to 59).</summary>
-        private System.Windows.Forms.TextBox txtSignMinutes;
         private System.Windows.Forms.Label lblLagnaDecimalRange;
-        private System.Windows.Forms.Label lblSignDegrees;
-        private System.Windows.Forms.Label lblSignMinutes;
-        private System.Windows.Forms.Label lblSignRange;
-        /// <summary>What was searched, and whether any time was found.</summary>
-        private System.Windows.Forms.Label lblSearchResult;
         /// <summary>The times found, with the lagna, sidereal time and lords of each.</summary>
         private System.Windows.Forms.ListView lvLagnaRiseTimes;
         /// <summary>Time of the ruling planets shown.</summary>
@@ -64,17 +50,9 @@ namespace SelbeNia
         private void InitializeComponent()
         {
             this.pnlLagnaInput = new System.Windows.Forms.Panel();
-            this.rbLagnaDecimal = new System.Windows.Forms.RadioButton();
-            this.rbLagnaInSign = new System.Windows.Forms.RadioButton();
+            this.lblLagnaDecimal = new System.Windows.Forms.Label();
             this.txtLagnaDecimal = new System.Windows.Forms.TextBox();
-            this.cboLagnaSign = new System.Windows.Forms.ComboBox();
-            this.txtSignDegrees = new System.Windows.Forms.TextBox();
-            this.txtSignMinutes = new System.Windows.Forms.TextBox();
             this.lblLagnaDecimalRange = new System.Windows.Forms.Label();
-            this.lblSignDegrees = new System.Windows.Forms.Label();
-            this.lblSignMinutes = new System.Windows.Forms.Label();
-            this.lblSignRange = new System.Windows.Forms.Label();
-            this.lblSearchResult = new System.Windows.Forms.Label();
             this.lvLagnaRiseTimes = new System.Windows.Forms.ListView();
             this.lblRulingPlanetsTime = new System.Windows.Forms.Label();
             this.rpLagnaRiseTime = new MelnoDex_Controls.RulingPlanetsDisplay();
@@ -143,36 +121,24 @@ namespace SelbeNia
             // panelToolWindowContainer
             // 
             this.panelToolWindowContainer.Controls.Add(this.lvLagnaRiseTimes);
-            this.panelToolWindowContainer.Controls.Add(this.lblSearchResult);
             this.panelToolWindowContainer.Controls.Add(this.pnlLagnaInput);
             // 
             // pnlLagnaInput
             // 
-            this.pnlLagnaInput.Controls.Add(this.rbLagnaDecimal);
+            this.pnlLagnaInput.Controls.Add(this.lblLagnaDecimal);
             this.pnlLagnaInput.Controls.Add(this.txtLagnaDecimal);
             this.pnlLagnaInput.Controls.Add(this.lblLagnaDecimalRange);
-            this.pnlLagnaInput.Controls.Add(this.rbLagnaInSign);
-            this.pnlLagnaInput.Controls.Add(this.cboLagnaSign);
-            this.pnlLagnaInput.Controls.Add(this.txtSignDegrees);
-            this.pnlLagnaInput.Controls.Add(this.lblSignDegrees);
-            this.pnlLagnaInput.Controls.Add(this.txtSignMinutes);
-            this.pnlLagnaInput.Controls.Add(this.lblSignMinutes);
-            this.pnlLagnaInput.Controls.Add(this.lblSignRange);
             this.pnlLagnaInput.Dock = System.Windows.Forms.DockStyle.Top;
             this.pnlLagnaInput.Name = "pnlLagnaInput";
-            this.pnlLagnaInput.Size = new System.Drawing.Size(692, 76);
+            this.pnlLagnaInput.Size = new System.Drawing.Size(692, 36);
             this.pnlLagnaInput.TabIndex = 0;
             // 
-            // rbLagnaDecimal
+            // lblLagnaDecimal
             // 
-            this.rbLagnaDecimal.AutoSize = true;
-            this.rbLagnaDecimal.Checked = true;
-            this.rbLagnaDecimal.Location = new System.Drawing.Point(0, 6);
-            this.rbLagnaDecimal.Name = "rbLagnaDecimal";
-            this.rbLagnaDecimal.TabIndex = 0;
-            this.rbLagnaDecimal.TabStop = true;
-            this.rbLagnaDecimal.Text = "Lagna in decimal degrees:";
-            this.rbLagnaDecimal.CheckedChanged += new System.EventHandler(this.rbLagnaForm_CheckedChanged);
+            this.lblLagnaDecimal.AutoSize = true;
+            this.lblLagnaDecimal.Location = new System.Drawing.Point(0, 7);
+            this.lblLagnaDecimal.Name = "lblLagnaDecimal";
+            this.lblLagnaDecimal.Text = "Lagna in decimal degrees:";
             // 
             // txtLagnaDecimal
             // 
@@ -188,84 +154,6 @@ namespace SelbeNia
             this.lblLagnaDecimalRange.Name = "lblLagnaDecimalRange";
             this.lblLagnaDecimalRange.Text = "(0 up to 360)";
             // 
-            // rbLagnaInSign
-            // 
-            this.rbLagnaInSign.AutoSize = true;
-            this.rbLagnaInSign.Location = new System.Drawing.Point(0, 42);
-            this.rbLagnaInSign.Name = "rbLagnaInSign";
-            this.rbLagnaInSign.TabIndex = 2;
-            this.rbLagnaInSign.Text = "Sign, degrees, minutes:";
-            this.rbLagnaInSign.CheckedChanged += new System.EventHandler(this.rbLagnaForm_CheckedChanged);
-            // 
-            // cboLagnaSign
-            // 
-            this.cboLagnaSign.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboLagnaSign.Enabled = false;
-            this.cboLagnaSign.Items.AddRange(new object[] {
-            "Mesha",
-            "Vrishabha",
-            "Mithuna",
-            "Kataka",
-            "Simha",
-            "Kanya",
-            "Tula",
-            "Vrischika",
-            "Dhanus",
-            "Makara",
-            "Kumbha",
-            "Meena"});
-            this.cboLagnaSign.Location = new System.Drawing.Point(240, 40);
-            this.cboLagnaSign.Name = "cboLagnaSign";
-            this.cboLagnaSign.Size = new System.Drawing.Size(120, 24);
-            this.cboLagnaSign.TabIndex = 3;
-            // 
-            // txtSignDegrees
-            // 
-            this.txtSignDegrees.Enabled = false;
-            this.txtSignDegrees.Location = new System.Drawing.Point(370, 40);
-            this.txtSignDegrees.Name = "txtSignDegrees";
-            this.txtSignDegrees.Size = new System.Drawing.Size(35, 23);
-            this.txtSignDegrees.TabIndex = 4;
-            this.txtSignDegrees.Text = "0";
-            // 
-            // lblSignDegrees
-            // 
-            this.lblSignDegrees.AutoSize = true;
-            this.lblSignDegrees.Location = new System.Drawing.Point(406, 43);
-            this.lblSignDegrees.Name = "lblSignDegrees";
-            this.lblSignDegrees.Text = "\u00B0";
-            // 
-            // txtSignMinutes
-            // 
-            this.txtSignMinutes.Enabled = false;
-            this.txtSignMinutes.Location = new System.Drawing.Point(422, 40);
-            this.txtSignMinutes.Name = "txtSignMinutes";
-            this.txtSignMinutes.Size = new System.Drawing.Size(35, 23);
-            this.txtSignMinutes.TabIndex = 5;
-            this.txtSignMinutes.Text = "0";
-            // 
-            // lblSignMinutes
-            // 
-            this.lblSignMinutes.AutoSize = true;
-            this.lblSignMinutes.Location = new System.Drawing.Point(458, 43);
-            this.lblSignMinutes.Name = "lblSignMinutes";
-            this.lblSignMinutes.Text = "'";
-            // 
-            // lblSignRange
-            // 
-            this.lblSignRange.AutoSize = true;
-            this.lblSignRange.Location = new System.Drawing.Point(475, 43);
-            this.lblSignRange.Name = "lblSignRange";
-            this.lblSignRange.Text = "(0-29\u00B0 0-59')";
-            // 
-            // lblSearchResult
-            // 
-            this.lblSearchResult.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblSearchResult.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblSearchResult.Name = "lblSearchResult";
-            this.lblSearchResult.Size = new System.Drawing.Size(692, 44);
-            this.lblSearchResult.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
             // lvLagnaRiseTimes
             // 
             this.lvLagnaRiseTimes.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -276,7 +164,7 @@ namespace SelbeNia
             this.lvLagnaRiseTimes.HideSelection = false;
             this.lvLagnaRiseTimes.MultiSelect = false;
             this.lvLagnaRiseTimes.Name = "lvLagnaRiseTimes";
-            this.lvLagnaRiseTimes.TabIndex = 6;
+            this.lvLagnaRiseTimes.TabIndex = 2;
             this.lvLagnaRiseTimes.UseCompatibleStateImageBehavior = false;
             this.lvLagnaRiseTimes.View = System.Windows.Forms.View.Details;
             this.lvLagnaRiseTimes.SelectedIndexChanged += new System.EventHandler(this.lvLagnaRiseTimes_SelectedIndexChanged);
@@ -297,7 +185,7 @@ namespace SelbeNia
             // 
             this.rpLagnaRiseTime.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rpLagnaRiseTime.Name = "rpLagnaRiseTime";
-            this.rpLagnaRiseTime.TabIndex = 7;
+            this.rpLagnaRiseTime.TabIndex = 3;
             this.rpLagnaRiseTime.Visible = false;
             // 
             // toolWindowSplitContainer

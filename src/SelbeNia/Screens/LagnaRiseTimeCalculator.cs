@@ -21,7 +21,6 @@ namespace SelbeNia
         /// <summary>The place whose lagna is searched.</summary>
         private Place lagnaPlace;
 
-
         #endregion
 
         #region Constructor
@@ -57,9 +56,8 @@ namespace SelbeNia
             }
             cboSunRiseDefinition.SelectedIndex = discCenterSunRise ? 1 : 0;
             cboRahuKetu.SelectedIndex = nodesTruePos ? 1 : 0;
-            cboLagnaSign.SelectedIndex = 0;
             dtpFromDate.Value = DateTime.Today;
-            FillPlaceText();
+            ShowPlace(lagnaPlace.PlaceName, lagnaPlace.PlaceRegion, lagnaPlace.PlaceCountry, lagnaPlace.PlaceLongitude, lagnaPlace.PlaceLatitude, lagnaPlace.PlaceTZOffSet);
         }
 
         #endregion
@@ -67,49 +65,18 @@ namespace SelbeNia
         #region Calculation
 
         /// <summary>
-        /// Reads the lagna degree typed as decimal degrees or as a sign with degrees and minutes in it.
+        /// Reads the lagna degree typed as decimal degrees.
         /// </summary>
         /// <param name="lagna">The lagna degree, 0 up to 360</param>
         /// <returns>The message for the user when the typed degree cannot be taken, else null.</returns>
         private string ReadDesiredLagna(out double lagna)
         {
-            if (rbLagnaDecimal.Checked)
+            if (!double.TryParse(txtLagnaDecimal.Text.Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out lagna) ||
+                !(lagna >= 0.0 && lagna < 360.0))
             {
-                if (!double.TryParse(txtLagnaDecimal.Text.Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out lagna) ||
-                    !(lagna >= 0.0 && lagna < 360.0))
-                {
-                    return "The lagna must be a number of degrees from 0 up to (not including) 360, e.g. 100.5";
-                }
-                return null;
+                return "The lagna must be a number of degrees from 0 up to (not including) 360, e.g. 100.5";
             }
-
-            string error = null;
-            int degrees = ReadWholeNumber(txtSignDegrees, "Degrees in the sign", 29, ref error);
-            int minutes = ReadWholeNumber(txtSignMinutes, "Minutes", 59, ref error);
-            lagna = cboLagnaSign.SelectedIndex * 30.0 + degrees + minutes / 60.0;
-            return error;
-        }
-
-        /// <summary>
-        /// Reads a whole number from 0 to max out of a text box.
-        /// </summary>
-        /// <param name="box">The text box</param>
-        /// <param name="name">Name of the number in the message</param>
-        /// <param name="max">Largest value allowed</param>
-        /// <param name="error">Set to the message for the user (if not set yet) when the box does not hold such a number</param>
-        /// <returns>The number read (0 when it cannot be read)</returns>
-        private static int ReadWholeNumber(TextBox box, string name, int max, ref string error)
-        {
-            int value;
-            if (!int.TryParse(box.Text.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out value) || value < 0 || value > max)
-            {
-                if (error == null)
-                {
-                    error = name + " must be a whole number from 0 to " + max + ".";
-                }
-                return 0;
-            }
-            return value;
+            return null;
         }
 
         /// <summary>
@@ -119,7 +86,6 @@ namespace SelbeNia
         private void FindLagnaRiseTimes(double lagna)
         {
             lvLagnaRiseTimes.Items.Clear();
-            lblSearchResult.Text = "";
             lblRulingPlanetsTime.Text = "";
             rpLagnaRiseTime.Visible = false;
 
@@ -140,40 +106,11 @@ namespace SelbeNia
             LagnaInstanceTimeFinder.finalResults.Clear();
             LagnaInstanceTimeFinder.DoCalculation();
             LagnaInstanceTimeFinder.FillListViewWithLagnaTransitResults(lvLagnaRiseTimes);
-
-            double[] dms = BasicCalculator.DecimalToDMSHMS(lagna);
-            string search = "lagna " + dms[0] + "\u00B0 " + dms[1] + "' " + dms[2] + "\" between sunrise on " +
-                            LagnaInstanceTimeFinder.startDT.ToString("ddd dd MMM yyyy") + " and the next sunrise at " + lagnaPlace.PlaceName;
-            lblSearchResult.Text = LagnaInstanceTimeFinder.finalResults.Count == 0
-                ? "No time has the " + search + "."
-                : "Times with the " + search + " (within 0.01\u00B0). Select one for its ruling planets.";
-        }
-
-        /// <summary>
-        /// Shows the place in use in the location tab.
-        /// </summary>
-        private void FillPlaceText()
-        {
-            double[] lon = GUIManager.RemoveNegativeSign(BasicCalculator.DecimalToDMSHMS(lagnaPlace.PlaceLongitude));
-            double[] lat = GUIManager.RemoveNegativeSign(BasicCalculator.DecimalToDMSHMS(lagnaPlace.PlaceLatitude));
-            txtPlaceDisplay.Text = lagnaPlace.PlaceName + " : " + lagnaPlace.PlaceRegion + " : " + lagnaPlace.PlaceCountry + Environment.NewLine +
-                                   "Longitude: " + lon[0] + ":" + lon[1] + ":" + lon[2] + (lagnaPlace.PlaceLongitude >= 0.0 ? " E" : " W") +
-                                   " : Latitude: " + lat[0] + ":" + lat[1] + ":" + lat[2] + (lagnaPlace.PlaceLatitude >= 0.0 ? " N" : " S") +
-                                   Environment.NewLine + "UTC Offset: " + lagnaPlace.PlaceTZOffSet;
         }
 
         #endregion
 
         #region Event Handlers
-
-        /// <summary>
-        /// Enables the boxes of the chosen way of typing the lagna.
-        /// </summary>
-        private void rbLagnaForm_CheckedChanged(object sender, EventArgs e)
-        {
-            txtLagnaDecimal.Enabled = rbLagnaDecimal.Checked;
-            cboLagnaSign.Enabled = txtSignDegrees.Enabled = txtSignMinutes.Enabled = rbLagnaInSign.Checked;
-        }
 
         /// <summary>
         /// Finds the times of the day that have the typed lagna.
@@ -231,7 +168,7 @@ namespace SelbeNia
             if (chosen != null)
             {
                 lagnaPlace = new Place(chosen.PlaceName, chosen.RegionName, chosen.CountryName, chosen.PlaceGMTOffSet, chosen.PlaceLongitude, chosen.PlaceLatitude);
-                FillPlaceText();
+                ShowPlace(lagnaPlace.PlaceName, lagnaPlace.PlaceRegion, lagnaPlace.PlaceCountry, lagnaPlace.PlaceLongitude, lagnaPlace.PlaceLatitude, lagnaPlace.PlaceTZOffSet);
             }
         }
 

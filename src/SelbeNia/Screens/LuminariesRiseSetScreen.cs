@@ -12,11 +12,6 @@ namespace SelbeNia
     /// </summary>
     public partial class LuminariesRiseSetScreen : ToolWindow
     {
-        #region Fields
-
-
-        #endregion
-
         #region Constructor
 
         /// <summary>
@@ -40,7 +35,8 @@ namespace SelbeNia
             dtpFromDate.Value = DateTime.Today;
             dtpToDate.Value = DateTime.Today.AddMonths(1);
             btnToolWindowSave.Enabled = false;
-            ShowPlace();
+            ShowPlace(LuminariesRiseSet.PlaceName, LuminariesRiseSet.RegionName, LuminariesRiseSet.CountryName, LuminariesRiseSet.GivenLongitude,
+                LuminariesRiseSet.GivenLatitude, LuminariesRiseSet.GivenGMT);
         }
 
         #endregion
@@ -163,17 +159,6 @@ namespace SelbeNia
         #region Location
 
         /// <summary>
-        /// Shows the engine's place in the location tab.
-        /// </summary>
-        private void ShowPlace()
-        {
-            txtPlaceDisplay.Text = LuminariesRiseSet.PlaceName + " : " + LuminariesRiseSet.RegionName + " : " + LuminariesRiseSet.CountryName +
-                "\r\nLongitude: " + Math.Abs(LuminariesRiseSet.GivenLongitude).ToString("F4") + (LuminariesRiseSet.GivenLongitude >= 0.0 ? " E" : " W") +
-                "  Latitude: " + Math.Abs(LuminariesRiseSet.GivenLatitude).ToString("F4") + (LuminariesRiseSet.GivenLatitude >= 0.0 ? " N" : " S") +
-                "\r\nUTC Offset : " + LuminariesRiseSet.GivenGMT;
-        }
-
-        /// <summary>
         /// Opens the atlas to choose another place and takes the place chosen.
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
@@ -195,7 +180,8 @@ namespace SelbeNia
                 LuminariesRiseSet.GivenLongitude = chosen.PlaceLongitude;
                 LuminariesRiseSet.GivenLatitude = chosen.PlaceLatitude;
                 LuminariesRiseSet.GivenGMT = chosen.PlaceGMTOffSet;
-                ShowPlace();
+                ShowPlace(LuminariesRiseSet.PlaceName, LuminariesRiseSet.RegionName, LuminariesRiseSet.CountryName, LuminariesRiseSet.GivenLongitude,
+                LuminariesRiseSet.GivenLatitude, LuminariesRiseSet.GivenGMT);
             }
         }
 

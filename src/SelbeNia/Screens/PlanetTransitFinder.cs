@@ -21,10 +21,6 @@ namespace SelbeNia
         /// <summary>Step in seconds (incrementVal of the engine) of each item of cboStep.</summary>
         private static readonly int[] StepSeconds = { 60, 300, 900, 3600 };
 
-        /// <summary>Most steps of one search for lord changes (each step is a planet of the engine, about 3 KB and 0.15 ms).</summary>
-        private const int MaximumSteps = 50000;
-
-
         #endregion
 
         #region Constructor
@@ -54,7 +50,8 @@ namespace SelbeNia
             dtpFromDate.Value = DateTime.Today;
             dtpToDate.Value = DateTime.Today;
             btnSavePDF.Enabled = false;
-            ShowPlace();
+            ShowPlace(PlanetTransitCalculator.placeName, PlanetTransitCalculator.rgName, PlanetTransitCalculator.cnName, PlanetTransitCalculator.Longitude,
+                PlanetTransitCalculator.Latitude, PlanetTransitCalculator.GMTOffSet);
         }
 
         #endregion
@@ -174,12 +171,6 @@ namespace SelbeNia
                 MessageBox.Show("End date should not be before the start date. Please correct the error and try again", "Date Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if ((endDT - startDT).TotalSeconds / incrementVal > MaximumSteps)
-            {
-                MessageBox.Show("The dates are too far apart for a step of " + cboStep.Text + ": at most " + MaximumSteps + " steps are computed. " +
-                                "Please choose a larger step or nearer dates and try again", "Time Span Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
 
             Cursor = Cursors.WaitCursor;
             PlanetNames planet = (PlanetNames)(cboPlanet.SelectedIndex + 1);
@@ -238,17 +229,6 @@ namespace SelbeNia
         #region Location
 
         /// <summary>
-        /// Shows the engine's place in the location tab.
-        /// </summary>
-        private void ShowPlace()
-        {
-            txtPlaceDisplay.Text = PlanetTransitCalculator.placeName + " : " + PlanetTransitCalculator.rgName + " : " + PlanetTransitCalculator.cnName +
-                "\r\nLongitude: " + Math.Abs(PlanetTransitCalculator.Longitude).ToString("F4") + (PlanetTransitCalculator.Longitude >= 0.0 ? " E" : " W") +
-                "  Latitude: " + Math.Abs(PlanetTransitCalculator.Latitude).ToString("F4") + (PlanetTransitCalculator.Latitude >= 0.0 ? " N" : " S") +
-                "\r\nUTC Offset : " + PlanetTransitCalculator.GMTOffSet;
-        }
-
-        /// <summary>
         /// Opens the atlas to choose another place and takes the place chosen.
         /// </summary>
         private void btnChangeLocation_Click(object sender, EventArgs e)
@@ -270,7 +250,8 @@ namespace SelbeNia
                 PlanetTransitCalculator.Longitude = chosen.PlaceLongitude;
                 PlanetTransitCalculator.Latitude = chosen.PlaceLatitude;
                 PlanetTransitCalculator.GMTOffSet = chosen.PlaceGMTOffSet;
-                ShowPlace();
+                ShowPlace(PlanetTransitCalculator.placeName, PlanetTransitCalculator.rgName, PlanetTransitCalculator.cnName, PlanetTransitCalculator.Longitude,
+                PlanetTransitCalculator.Latitude, PlanetTransitCalculator.GMTOffSet);
             }
         }
 

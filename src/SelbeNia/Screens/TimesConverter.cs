@@ -17,10 +17,6 @@ namespace SelbeNia
         /// <summary>The place whose longitude and time zone are used.</summary>
         private Place timePlace;
 
-
-        /// <summary>The time last converted to (DateTime.MinValue before the first conversion).</summary>
-        private DateTime convertedTime = DateTime.MinValue;
-
         #endregion
 
         #region Constructor
@@ -41,7 +37,7 @@ namespace SelbeNia
             timePlace = new Place(plName, rgName, cnName, gmtOffSet, longi, lati);
             dtpFromDate.Value = DateTime.Today;
             dtpTimeScale.Value = DateTime.Now;
-            FillPlaceText();
+            ShowPlace(timePlace.PlaceName, timePlace.PlaceRegion, timePlace.PlaceCountry, timePlace.PlaceLongitude, timePlace.PlaceLatitude, timePlace.PlaceTZOffSet);
         }
 
         #endregion
@@ -58,6 +54,7 @@ namespace SelbeNia
             DateTime givenTime = new DateTime(date.Year, date.Month, date.Day, time.Hour, time.Minute, time.Second);
             string zone = "standard time (UTC " + timePlace.PlaceTZOffSet.ToString("+0.##;-0.##") + ")";
             string from, to;
+            DateTime convertedTime;
 
             if (rbStandardToLMT.Checked)
             {
@@ -83,19 +80,6 @@ namespace SelbeNia
         {
             long seconds = (time.Ticks + TimeSpan.TicksPerSecond / 2) / TimeSpan.TicksPerSecond;
             return new DateTime(seconds * TimeSpan.TicksPerSecond).ToString("hh:mm:ss tt  ddd dd MMM yyyy");
-        }
-
-        /// <summary>
-        /// Shows the place in use in the location tab.
-        /// </summary>
-        private void FillPlaceText()
-        {
-            double[] lon = GUIManager.RemoveNegativeSign(BasicCalculator.DecimalToDMSHMS(timePlace.PlaceLongitude));
-            double[] lat = GUIManager.RemoveNegativeSign(BasicCalculator.DecimalToDMSHMS(timePlace.PlaceLatitude));
-            txtPlaceDisplay.Text = timePlace.PlaceName + " : " + timePlace.PlaceRegion + " : " + timePlace.PlaceCountry + Environment.NewLine +
-                                   "Longitude: " + lon[0] + ":" + lon[1] + ":" + lon[2] + (timePlace.PlaceLongitude >= 0.0 ? " E" : " W") +
-                                   " : Latitude: " + lat[0] + ":" + lat[1] + ":" + lat[2] + (timePlace.PlaceLatitude >= 0.0 ? " N" : " S") +
-                                   Environment.NewLine + "UTC Offset: " + timePlace.PlaceTZOffSet;
         }
 
         #endregion
@@ -127,7 +111,7 @@ namespace SelbeNia
             if (chosen != null)
             {
                 timePlace = new Place(chosen.PlaceName, chosen.RegionName, chosen.CountryName, chosen.PlaceGMTOffSet, chosen.PlaceLongitude, chosen.PlaceLatitude);
-                FillPlaceText();
+                ShowPlace(timePlace.PlaceName, timePlace.PlaceRegion, timePlace.PlaceCountry, timePlace.PlaceLongitude, timePlace.PlaceLatitude, timePlace.PlaceTZOffSet);
             }
         }
 

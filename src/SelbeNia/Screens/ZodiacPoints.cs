@@ -64,28 +64,6 @@ namespace SelbeNia
             return error;
         }
 
-        /// <summary>
-        /// Reads a whole number from 0 to max out of a text box.
-        /// </summary>
-        /// <param name="box">The text box</param>
-        /// <param name="name">Name of the number in the message</param>
-        /// <param name="max">Largest value allowed</param>
-        /// <param name="error">Set to the message for the user (if not set yet) when the box does not hold such a number</param>
-        /// <returns>The number read (0 when it cannot be read)</returns>
-        private static int ReadWholeNumber(TextBox box, string name, int max, ref string error)
-        {
-            int value;
-            if (!int.TryParse(box.Text.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out value) || value < 0 || value > max)
-            {
-                if (error == null)
-                {
-                    error = name + " must be a whole number from 0 to " + max + ".";
-                }
-                return 0;
-            }
-            return value;
-        }
-
         #endregion
 
         #region Event Handlers

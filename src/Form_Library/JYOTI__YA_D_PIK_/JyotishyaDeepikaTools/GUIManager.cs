@@ -8,6 +8,7 @@ using MelnoDex_Atlas;
 
 using MelnoDex_BaseForms;
 using DevComponents.DotNetBar;
+using DevComponents;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
