@@ -28,9 +28,15 @@ namespace MelnoDex_Controls
                 document.BeginPrint += (sender, e) => lineIndex = 0;
                 document.PrintPage += (sender, e) =>
                 {
-                    // Laid out in points: Mono's printer output draws text wider than MeasureString gives in the Display unit
-                    e.Graphics.PageUnit = GraphicsUnit.Point;
-                    RectangleF page = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+                    // On the printer the page is laid out in points: there Mono draws text wider than MeasureString gives in the
+                    // Display unit (its preview, a bitmap, draws text at unscaled places in any other unit)
+                    float scale = 1f;
+                    if (printDirectly)
+                    {
+                        e.Graphics.PageUnit = GraphicsUnit.Point;
+                        scale = 0.72f;
+                    }
+                    RectangleF page = new RectangleF(e.MarginBounds.X * scale, e.MarginBounds.Y * scale, e.MarginBounds.Width * scale, e.MarginBounds.Height * scale);
                     float lineHeight = Font.GetHeight(e.Graphics);
                     float y = page.Top;
                     while (lineIndex < lines.Length)
