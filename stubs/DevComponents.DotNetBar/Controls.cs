@@ -117,7 +117,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Text of a super tooltip.</summary>
+    /// <summary>Text of a super tooltip (its images and colour are not shown).</summary>
     public class SuperTooltipInfo
     {
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
@@ -125,17 +125,11 @@ namespace DevComponents.DotNetBar
             HeaderText = headerText;
             FooterText = footerText;
             BodyText = bodyText;
-            BodyImage = bodyImage;
-            FooterImage = footerImage;
-            Color = color;
         }
 
         public string HeaderText { get; set; }
         public string FooterText { get; set; }
         public string BodyText { get; set; }
-        public Image BodyImage { get; set; }
-        public Image FooterImage { get; set; }
-        public eTooltipColor Color { get; set; }
 
         /// <summary>Header, body and footer, one per line (empty parts left out).</summary>
         public override string ToString()

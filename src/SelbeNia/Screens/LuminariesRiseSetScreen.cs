@@ -181,7 +181,7 @@ namespace SelbeNia
                 LuminariesRiseSet.GivenLatitude = chosen.PlaceLatitude;
                 LuminariesRiseSet.GivenGMT = chosen.PlaceGMTOffSet;
                 ShowPlace(LuminariesRiseSet.PlaceName, LuminariesRiseSet.RegionName, LuminariesRiseSet.CountryName, LuminariesRiseSet.GivenLongitude,
-                LuminariesRiseSet.GivenLatitude, LuminariesRiseSet.GivenGMT);
+                    LuminariesRiseSet.GivenLatitude, LuminariesRiseSet.GivenGMT);
             }
         }
 

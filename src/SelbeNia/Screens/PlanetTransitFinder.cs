@@ -251,7 +251,7 @@ namespace SelbeNia
                 PlanetTransitCalculator.Latitude = chosen.PlaceLatitude;
                 PlanetTransitCalculator.GMTOffSet = chosen.PlaceGMTOffSet;
                 ShowPlace(PlanetTransitCalculator.placeName, PlanetTransitCalculator.rgName, PlanetTransitCalculator.cnName, PlanetTransitCalculator.Longitude,
-                PlanetTransitCalculator.Latitude, PlanetTransitCalculator.GMTOffSet);
+                    PlanetTransitCalculator.Latitude, PlanetTransitCalculator.GMTOffSet);
             }
         }
 
