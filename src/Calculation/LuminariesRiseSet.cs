@@ -48,7 +48,7 @@ namespace SelbeNia {
             }
             DateTime nextDate;
             nextDate = dt1.AddDays(1);
-            while (nextDate < dt2) {
+            while (nextDate.Date < dt2.Date) {
                 DateTime nextDaySunRise;
                 DateTime nextDaySunSet;
                 if (useDiscCenter) {
@@ -63,8 +63,10 @@ namespace SelbeNia {
                 SunSetTimes1.Add(nextDaySunSet);
                 nextDate = nextDate.AddDays(1);
             }
-            SunRiseTimes.Add(sunrise2);
-            SunSetTimes1.Add(sunset2);
+            if (dt2.Date != dt1.Date) {
+                SunRiseTimes.Add(sunrise2);
+                SunSetTimes1.Add(sunset2);
+            }
             SunSetTimes = SunSetTimes1;
             return SunRiseTimes;
         }
@@ -103,7 +105,7 @@ namespace SelbeNia {
             
 
             nextDate = dt1.AddDays(1);
-            while (nextDate < dt2)
+            while (nextDate.Date < dt2.Date)
             {
                 DateTime xMoonRise;
                 DateTime xMoonSet;
@@ -117,10 +119,11 @@ namespace SelbeNia {
                 nextDate = nextDate.AddDays(1);
             }
             
-            dateList.Add(dt2);
-            
-            MoonRiseTimes.Add(moonrise2);
-            MoonSetTimes1.Add(moonset2);
+            if (dt2.Date != dt1.Date) {
+                dateList.Add(dt2);
+                MoonRiseTimes.Add(moonrise2);
+                MoonSetTimes1.Add(moonset2);
+            }
             MoonSetTimes = MoonSetTimes1;
             return MoonRiseTimes;
         }
