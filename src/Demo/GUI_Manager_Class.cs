@@ -116,6 +116,7 @@ namespace SelbeNia
                 List<HeavenlyBody> MeshaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < MeshaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && MeshaBodyLonsList[i] == MeshaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody MeshaB in MeshaBodies)
                     {
                         if (MeshaB.BodyRasiLongitude == MeshaBodyLonsList[i])
@@ -151,6 +152,7 @@ namespace SelbeNia
                 List<HeavenlyBody> VrishabhaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < VrishabhaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && VrishabhaBodyLonsList[i] == VrishabhaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody VrishabhaB in VrishabhaBodies)
                     {
                         if (VrishabhaB.BodyRasiLongitude == VrishabhaBodyLonsList[i])
@@ -181,6 +183,7 @@ namespace SelbeNia
                 List<HeavenlyBody> MithunaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < MithunaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && MithunaBodyLonsList[i] == MithunaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody MithunaB in MithunaBodies)
                     {
                         if (MithunaB.BodyRasiLongitude == MithunaBodyLonsList[i])
@@ -211,6 +214,7 @@ namespace SelbeNia
                 List<HeavenlyBody> KatakaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < KatakaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && KatakaBodyLonsList[i] == KatakaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody KatakaB in KatakaBodies)
                     {
                         if (KatakaB.BodyRasiLongitude == KatakaBodyLonsList[i])
@@ -241,6 +245,7 @@ namespace SelbeNia
                 List<HeavenlyBody> SimhaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < SimhaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && SimhaBodyLonsList[i] == SimhaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody SimhaB in SimhaBodies)
                     {
                         if (SimhaB.BodyRasiLongitude == SimhaBodyLonsList[i])
@@ -271,6 +276,7 @@ namespace SelbeNia
                 List<HeavenlyBody> KanyaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < KanyaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && KanyaBodyLonsList[i] == KanyaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody KanyaB in KanyaBodies)
                     {
                         if (KanyaB.BodyRasiLongitude == KanyaBodyLonsList[i])
@@ -302,6 +308,7 @@ namespace SelbeNia
                 List<HeavenlyBody> TulaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < TulaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && TulaBodyLonsList[i] == TulaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody TulaB in TulaBodies)
                     {
                         if (TulaB.BodyRasiLongitude == TulaBodyLonsList[i])
@@ -333,6 +340,7 @@ namespace SelbeNia
                 List<HeavenlyBody> VrischikaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < VrischikaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && VrischikaBodyLonsList[i] == VrischikaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody VrischikaB in VrischikaBodies)
                     {
                         if (VrischikaB.BodyRasiLongitude == VrischikaBodyLonsList[i])
@@ -364,6 +372,7 @@ namespace SelbeNia
                 List<HeavenlyBody> DhanusBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < DhanusBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && DhanusBodyLonsList[i] == DhanusBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody DhanusB in DhanusBodies)
                     {
                         if (DhanusB.BodyRasiLongitude == DhanusBodyLonsList[i])
@@ -395,6 +404,7 @@ namespace SelbeNia
                 List<HeavenlyBody> MakaraBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < MakaraBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && MakaraBodyLonsList[i] == MakaraBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody MakaraB in MakaraBodies)
                     {
                         if (MakaraB.BodyRasiLongitude == MakaraBodyLonsList[i])
@@ -426,6 +436,7 @@ namespace SelbeNia
                 List<HeavenlyBody> KumbhaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < KumbhaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && KumbhaBodyLonsList[i] == KumbhaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody KumbhaB in KumbhaBodies)
                     {
                         if (KumbhaB.BodyRasiLongitude == KumbhaBodyLonsList[i])
@@ -457,6 +468,7 @@ namespace SelbeNia
                 List<HeavenlyBody> MeenaBodiesSorted = new List<HeavenlyBody>();
                 for (int i = 0; i < MeenaBodyLonsList.Count; i++)
                 {
+                    if (i > 0 && MeenaBodyLonsList[i] == MeenaBodyLonsList[i - 1]) continue;
                     foreach (HeavenlyBody MeenaB in MeenaBodies)
                     {
                         if (MeenaB.BodyRasiLongitude == MeenaBodyLonsList[i])
