@@ -104,6 +104,8 @@ namespace SelbeNia
         /// </summary>
         public static void DoCalculation(){
             dtCollection.Clear();
+            allLagnaTransits.Clear();
+            finalResults.Clear();
 
             endDT = startDT.AddDays(1.0);
 

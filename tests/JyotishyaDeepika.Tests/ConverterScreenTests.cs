@@ -89,23 +89,26 @@ namespace JyotishyaDeepika.Tests
         [Fact]
         public void LagnaRiseTimeCalculatorFindsTimesWhoseLagnaIsTheAskedDegreeWithTheirRulingPlanets()
         {
-            DateTime day = new DateTime(2024, 1, 15);
             const double lagna = 4 * 30.0 + 12.5; // Simha 12 deg 30'
             using (LagnaRiseTimeCalculator screen = new LagnaRiseTimeCalculator("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt,
                 EphePath, KpAyanamsha, false, false, 3.3, 365.25))
             {
-                Field<DateTimePicker>(screen, "dtpFromDate").Value = day;
-                Field<TextBox>(screen, "txtLagnaDecimal").Text = lagna.ToString(CultureInfo.CurrentCulture);
-                Call(screen, "btnExecute_Click");
-
                 ListView list = Field<ListView>(screen, "lvLagnaRiseTimes");
-                Assert.NotEmpty(LagnaInstanceTimeFinder.finalResults);
-                Assert.Equal(LagnaInstanceTimeFinder.finalResults.Count, list.Items.Count);
-                foreach (LagnaTransitStructure result in LagnaInstanceTimeFinder.finalResults)
+                // the second day's run lists only its own times
+                foreach (DateTime day in new[] { new DateTime(2024, 1, 15), new DateTime(2024, 1, 16) })
                 {
-                    Assert.InRange(result.LagnaTransitDT, day.AddHours(6), day.AddDays(1).AddHours(7));
-                    HouseCusp cusp = new HouseCusp(1, result.LagnaTransitDT, Gmt, Latitude, Longitude, KpAyanamsha, 0, 0, EphePath);
-                    Assert.True(Math.Abs(cusp.CuspDecimalStartLongitude - lagna) < 0.01, result.LagnaTransitDT + ": lagna " + cusp.CuspDecimalStartLongitude);
+                    Field<DateTimePicker>(screen, "dtpFromDate").Value = day;
+                    Field<TextBox>(screen, "txtLagnaDecimal").Text = lagna.ToString(CultureInfo.CurrentCulture);
+                    Call(screen, "btnExecute_Click");
+
+                    Assert.NotEmpty(LagnaInstanceTimeFinder.finalResults);
+                    Assert.Equal(LagnaInstanceTimeFinder.finalResults.Count, list.Items.Count);
+                    foreach (LagnaTransitStructure result in LagnaInstanceTimeFinder.finalResults)
+                    {
+                        Assert.InRange(result.LagnaTransitDT, day.AddHours(6), day.AddDays(1).AddHours(7));
+                        HouseCusp cusp = new HouseCusp(1, result.LagnaTransitDT, Gmt, Latitude, Longitude, KpAyanamsha, 0, 0, EphePath);
+                        Assert.True(Math.Abs(cusp.CuspDecimalStartLongitude - lagna) < 0.01, result.LagnaTransitDT + ": lagna " + cusp.CuspDecimalStartLongitude);
+                    }
                 }
 
                 // selecting a row shows the ruling planets of its time

@@ -100,10 +100,6 @@ namespace SelbeNia
             LagnaInstanceTimeFinder.NodesTrue = cboRahuKetu.SelectedIndex == 1;
             LagnaInstanceTimeFinder.startDT = dtpFromDate.Value.Date;
             LagnaInstanceTimeFinder.desiredLagna = lagna;
-
-            // The engine adds to its lists without emptying them
-            LagnaInstanceTimeFinder.allLagnaTransits.Clear();
-            LagnaInstanceTimeFinder.finalResults.Clear();
             LagnaInstanceTimeFinder.DoCalculation();
             LagnaInstanceTimeFinder.FillListViewWithLagnaTransitResults(lvLagnaRiseTimes);
         }
