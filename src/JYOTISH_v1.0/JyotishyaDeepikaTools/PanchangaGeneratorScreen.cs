@@ -203,7 +203,10 @@ namespace SelbeNia
 
         private void panGenWorker_RunWorkerCompleted_1(object sender, RunWorkerCompletedEventArgs e)
         {
-            clsPanchangaGenerator.PopulateListView(lvEphemerisGenerator);
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "Calculation Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            else
+                clsPanchangaGenerator.PopulateListView(lvEphemerisGenerator);
             this.Cursor = Cursors.Default;
             this.btnExecute.Enabled = true;
             this.btnChangeLocation.Enabled = true;
