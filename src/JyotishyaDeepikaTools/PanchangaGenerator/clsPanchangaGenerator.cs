@@ -101,14 +101,14 @@ namespace SelbeNia
 
             DateTime incrementalTime = new DateTime();
             incrementalTime = sunRiseForDate.AddHours(calcIncrementValue);
-            do
+            while (incrementalTime < sunSetForDate)
             {
                 Panchangam nextPanchangaForDate = new Panchangam(incrementalTime, GMTOffSet, longitude, latitude, ephePath, ayanamsaMode, useDiscCenterSunRise, NodesAreTrue);
                 PanchangaList.Add(nextPanchangaForDate);
                 DateList.Add(incrementalTime);
                
                 incrementalTime = incrementalTime.AddHours(calcIncrementValue);
-            } while (incrementalTime < sunSetForDate);
+            }
             
             PanchangaList.Add(lastPanchangaForDate);
             DateList.Add(sunSetForDate);
