@@ -110,6 +110,26 @@ namespace JyotishyaDeepika.Tests
         }
 
         [Fact]
+        public void PlanetsInTheStarOfRetrogradesAreTheRulingPlanetsInTheStarOfAnyRetrograde()
+        {
+            DateTime moment = new DateTime(2024, 8, 13, 10, 0, 0);
+            Chart retroChart = new Chart(moment, Longitude, Latitude, Gmt, BangaloreChartFixture.ConjunctionOrb, false, EphePath, 80, KpAyanamsha,
+                "Bangalore", "Karnataka", "India", 0, 0, false, 0, moment, BangaloreChartFixture.YearConstant);
+            PlanetNames[] retrogrades = retroChart.allNinePlanets.Take(7).Where(p => p.PlanetSpeedInLongitude < 0).Select(p => p.PlanetEnglishName).ToArray();
+            Assert.Equal(new[] { PlanetNames.Mercury, PlanetNames.Saturn }, retrogrades);
+
+            PlanetNames[] rulingPlanets =
+            {
+                retroChart.dayLord, retroChart.lagnaStarLord, retroChart.lagnaSignLord, retroChart.moonStarLord,
+                retroChart.moonSignLord, retroChart.moonSubLord, retroChart.lagnaSubLord
+            };
+            IEnumerable<PlanetNames> expected = retroChart.allNinePlanets
+                .Where(p => rulingPlanets.Contains(p.PlanetEnglishName) && retrogrades.Contains(Lords(p.PlanetDecimalLongitude)[0]))
+                .Select(p => p.PlanetEnglishName);
+            Assert.Equal(expected, retroChart.planetsInStarOfRetro);
+        }
+
+        [Fact]
         public void PlanetWiseListsHoldTheCuspsEachPlanetSignifiesOrRulesBySubAndSubSub()
         {
             Dictionary<PlanetNames, List<int>[]> chartLists = new Dictionary<PlanetNames, List<int>[]>

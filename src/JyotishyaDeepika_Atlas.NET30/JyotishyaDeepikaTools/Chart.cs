@@ -688,7 +688,7 @@ namespace SelbeNia
 
             currentVenusPlanet.IsBenefic = true;
             currentMarsPlanet.IsBenefic = false;
-            currentJupiterPlanet.IsBenefic = false;
+            currentJupiterPlanet.IsBenefic = true;
             currentSaturnPlanet.IsBenefic = false;
             currentRahuPlanet.IsBenefic = false;
             currentKetuPlanet.IsBenefic = false;
@@ -709,7 +709,7 @@ namespace SelbeNia
 
             //Combustion
 
-            double currentDiff =Math.Abs(currentMoonPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude);
+            double currentDiff =180 - Math.Abs(Math.Abs(currentMoonPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180);
 
             if (currentDiff <= 12)
             {
@@ -726,7 +726,7 @@ namespace SelbeNia
 
             if (!this.currentMarsPlanet.IsRetrograde)
             {
-                if (Math.Abs(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 17)
+                if ((180 - Math.Abs(Math.Abs(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 17)
                 {
                     currentMarsPlanet.IsCombust = true;
                 }
@@ -737,7 +737,7 @@ namespace SelbeNia
             }
             else
             {
-                if (Math.Abs(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 17)
+                if ((180 - Math.Abs(Math.Abs(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 17)
                 {
                     currentMarsPlanet.IsCombust = true;
                 }
@@ -749,7 +749,7 @@ namespace SelbeNia
 
             if (!this.currentJupiterPlanet.IsRetrograde)
             {
-                if (Math.Abs(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 11)
+                if ((180 - Math.Abs(Math.Abs(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 11)
                 {
                     currentJupiterPlanet.IsCombust = true;
                 }
@@ -760,7 +760,7 @@ namespace SelbeNia
             }
             else
             {
-                if (Math.Abs(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 11)
+                if ((180 - Math.Abs(Math.Abs(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 11)
                 {
                     currentJupiterPlanet.IsCombust = true;
                 }
@@ -771,7 +771,7 @@ namespace SelbeNia
             }
 
 
-            if (Math.Abs(currentSaturnPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 15)
+            if ((180 - Math.Abs(Math.Abs(currentSaturnPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 15)
             {
                 currentSaturnPlanet.IsCombust = true;
             }
@@ -780,7 +780,7 @@ namespace SelbeNia
                 currentSaturnPlanet.IsCombust = false;
             }
 
-            if (Math.Abs(currentVenusPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 8)
+            if ((180 - Math.Abs(Math.Abs(currentVenusPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 8)
             {
                 currentVenusPlanet.IsCombust = true;
             }
@@ -791,7 +791,7 @@ namespace SelbeNia
 
             if (!this.currentMercuryPlanet.IsRetrograde)
             {
-                if (Math.Abs(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 14)
+                if ((180 - Math.Abs(Math.Abs(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 14)
                 {
                     currentMercuryPlanet.IsCombust = true;
                 }
@@ -803,7 +803,7 @@ namespace SelbeNia
 
             else
             {
-                if (Math.Abs(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 12)
+                if ((180 - Math.Abs(Math.Abs(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) - 180)) <= 12)
                 {
                     currentMercuryPlanet.IsCombust = true;
                 }
@@ -878,7 +878,7 @@ namespace SelbeNia
             List<Nakshatra> starsForRetros = new List<Nakshatra>();
             foreach (Planet currentPlanetIter2 in allRetrogrades)
             {
-                starsForRetros = BasicCalculator.GetConstellationsOfAPlanet(currentPlanetIter2);
+                starsForRetros.AddRange(BasicCalculator.GetConstellationsOfAPlanet(currentPlanetIter2));
             }
 
             List<PlanetNames> planetsMatchingStarRetros = new List<PlanetNames>();
