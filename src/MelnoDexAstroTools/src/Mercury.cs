@@ -35,7 +35,7 @@ namespace SelbeNia
             double sayanaLong = BasicCalculator.RevAll(plPos[0], 360.0);
 
             PlanetEnglishName = PlanetNames.Mercury;
-            PlanetDevanagariName = PlanetSanskritNames.Chandra;
+            PlanetDevanagariName = PlanetSanskritNames.Budha;
             PlanetAlias = PlanetAbbreviations.Mer.ToString();
             PlanetDecimalLongitude = drLong;
             PlanetLongitudeDMS = BasicCalculator.DecimalToDMSHMS(drLong);
