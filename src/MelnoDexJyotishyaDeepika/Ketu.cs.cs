@@ -67,8 +67,8 @@ namespace SelbeNia
             PlanetDecimalLongitude = SynPos_opposite;
             PlanetLongitudeDMS = BasicCalculator.DecimalToDMSHMS(SynPos_opposite);
             PlanetSpeedInLongitude = xp[3];
-            PlanetDeclination = xpeq[1];
-            PlanetRA = xpeq[0];
+            PlanetDeclination = -xpeq[1];
+            PlanetRA = BasicCalculator.RevAll(xpeq[0] + 180.0, 360);
             PlanetGender = GenderNames.Eunuch;
 
             Rasi RasiOne = new Rasi(RasiSanskritNames.None);
