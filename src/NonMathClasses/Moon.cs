@@ -87,7 +87,7 @@ namespace SelbeNia
             else
                 this.IsExalted = false;
 
-            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Vrishabha) && (this.PlanetLongitudeInRasi == 3.0))
+            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Vrishabha) && (Math.Floor(this.PlanetLongitudeInRasi) == 3.0))
                 this.IsParamocha = true;
             else
                 this.IsParamocha = false;
@@ -97,7 +97,7 @@ namespace SelbeNia
             else
                 this.IsDebilitated = false;
 
-            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Vrischika) && (this.PlanetLongitudeInRasi == 3.0))
+            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Vrischika) && (Math.Floor(this.PlanetLongitudeInRasi) == 3.0))
                 this.IsParamaneecha = true;
             else
                 this.IsParamaneecha = false;
