@@ -463,6 +463,8 @@ namespace SelbeNia
 
         public static bool operator ==(Planet ra1, Planet ra2)
         {
+            if (ReferenceEquals(ra1, null) || ReferenceEquals(ra2, null))
+                return ReferenceEquals(ra1, ra2);
             if (ra1.PlanetEnglishName == ra2.PlanetEnglishName)
                 return true;
             return false;
@@ -470,6 +472,8 @@ namespace SelbeNia
 
         public static bool operator !=(Planet ra1, Planet ra2)
         {
+            if (ReferenceEquals(ra1, null) || ReferenceEquals(ra2, null))
+                return !ReferenceEquals(ra1, ra2);
             if (ra1.PlanetEnglishName != ra2.PlanetEnglishName)
                 return true;
             return false;
