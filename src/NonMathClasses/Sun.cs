@@ -89,7 +89,7 @@ namespace SelbeNia
             else
                 this.IsExalted = false;
 
-            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Mesha) && (this.PlanetLongitudeInRasi == 10.0))
+            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Mesha) && (Math.Floor(this.PlanetLongitudeInRasi) == 10.0))
                 this.IsParamocha = true;
             else
                 this.IsParamocha = false;
@@ -99,7 +99,7 @@ namespace SelbeNia
             else
                 this.IsDebilitated = false;
 
-            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Tula) && (this.PlanetLongitudeInRasi == 10.0))
+            if ((this.PlanetRasiD1.RasiSanskritName == RasiSanskritNames.Tula) && (Math.Floor(this.PlanetLongitudeInRasi) == 10.0))
                 this.IsParamaneecha = true;
             else
                 this.IsParamaneecha = false;
