@@ -308,7 +308,7 @@ namespace SelbeNia
                     }
                 case PlanetNames.Mercury:
                     {
-                        extremeVarianceValueAllowed = 0.006;
+                        extremeVarianceValueAllowed = 0.025;
                         break;
                     }
                 case PlanetNames.Venus:
@@ -460,7 +460,7 @@ namespace SelbeNia
                     }
                 case PlanetNames.Mercury:
                     {
-                        extremeVarianceValueAllowed = 0.006;
+                        extremeVarianceValueAllowed = 0.025;
                         break;
                     }
                 case PlanetNames.Venus:

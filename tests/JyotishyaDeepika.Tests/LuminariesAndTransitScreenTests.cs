@@ -63,6 +63,41 @@ namespace JyotishyaDeepika.Tests
         }
 
         [Fact]
+        public void MercuryTransitOfALongitudeIsFoundAtEachOfItsCrossings()
+        {
+            using (PlanetTransitFinder screen = new PlanetTransitFinder("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt, EphePath, KpAyanamsha, false, false, 3.3, 365.25))
+            {
+                DateTime start = new DateTime(2024, 1, 1);
+                Field<ComboBox>(screen, "cboPlanet").SelectedIndex = 2; // Mercury, in 30 minute steps over 1800 days
+                SetLongitude(screen, "100", "0", "0");
+                Run(screen, start, start, "btnExecute_Click");
+
+                List<DateTime> found = PlanetTransitCalculator.transitDateAndTimeList;
+                foreach (DateTime time in found)
+                {
+                    Assert.True(AngleDifference(MercuryAt(time), 100.0) < 0.025, time + ": Mercury at " + MercuryAt(time)); // the engine's tolerance
+                }
+                // each day on which Mercury passes 100 deg, direct or retrograde, holds a transit found
+                int crossings = 0;
+                for (DateTime day = start; day < start.AddDays(1799); day = day.AddDays(1))
+                {
+                    double before = Math.IEEERemainder(MercuryAt(day) - 100.0, 360.0), after = Math.IEEERemainder(MercuryAt(day.AddDays(1)) - 100.0, 360.0);
+                    if (Math.Sign(before) != Math.Sign(after) && Math.Abs(before) < 10.0)
+                    {
+                        crossings++;
+                        Assert.True(found.Exists(time => time >= day.AddHours(-1) && time <= day.AddDays(1).AddHours(1)), "no transit found on " + day.ToShortDateString());
+                    }
+                }
+                Assert.True(crossings >= 5, crossings + " crossings");
+            }
+        }
+
+        private static double MercuryAt(DateTime time)
+        {
+            return BasicCalculator.GetSinglePlanet(time, Gmt, Longitude, Latitude, KpAyanamsha, EphePath, 2)[0];
+        }
+
+        [Fact]
         public void SubLordChangesOfTheMoonAreTheMinutesAtWhichItsSubLordChanges()
         {
             using (PlanetTransitFinder screen = new PlanetTransitFinder("Bangalore", "Karnataka", "India", Longitude, Latitude, Gmt, EphePath, KpAyanamsha, false, false, 3.3, 365.25))
