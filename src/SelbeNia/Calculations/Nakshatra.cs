@@ -449,6 +449,10 @@ namespace SelbeNia
 
         public static bool operator == (Nakshatra ra1, Nakshatra ra2)
         {
+            if (ReferenceEquals(ra1, ra2))
+                return true;
+            if (ReferenceEquals(ra1, null) || ReferenceEquals(ra2, null))
+                return false;
             if (ra1.NakshatraSanskritName == ra2.NakshatraSanskritName)
                 return true;
             else
@@ -457,6 +461,10 @@ namespace SelbeNia
 
         public static bool operator != (Nakshatra ra1, Nakshatra ra2)
         {
+            if (ReferenceEquals(ra1, ra2))
+                return false;
+            if (ReferenceEquals(ra1, null) || ReferenceEquals(ra2, null))
+                return true;
             if (ra1.NakshatraSanskritName != ra2.NakshatraSanskritName)
                 return true;
             else
