@@ -316,7 +316,7 @@ namespace JyotishyaDeepika.Tests
         {
             ListView list = new ListView();
             GUIManager.FillListWithPlanetSLSigLists(list, chart);
-            Assert.Equal(new[] { "Planet", "SL For", "[A] For", "[B] For", "[C] For", "[D] For" }, list.Columns.Cast<ColumnHeader>().Select(c => c.Text));
+            Assert.Equal(new[] { "Planet", "SL For", "[A] For", "[B] For", "[C] For", "[D] For", "Agent" }, list.Columns.Cast<ColumnHeader>().Select(c => c.Text));
 
             PlanetNames[] rows =
             {

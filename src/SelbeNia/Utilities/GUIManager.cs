@@ -20,6 +20,7 @@ namespace SelbeNia
             lvCuspSignificators.Columns.Add("[B] For", 175, HorizontalAlignment.Left);
             lvCuspSignificators.Columns.Add("[C] For", 175, HorizontalAlignment.Left);
             lvCuspSignificators.Columns.Add("[D] For", 175, HorizontalAlignment.Left);
+            lvCuspSignificators.Columns.Add("Agent", 175, HorizontalAlignment.Left);
 
             ListViewItem item1 = new ListViewItem(givenChart.currentSunPlanet.PlanetEnglishName.ToString());
             lvCuspSignificators.Items.Add(item1);
