@@ -116,25 +116,44 @@ namespace SelbeNia
         {
             PlanetRetrogressionCalculator.mercuryList = PlanetRetrogressionCalculator.GetMercuryList(PlanetRetrogressionCalculator.referenceDT, out PlanetRetrogressionCalculator.mercurySpeedList);
             PlanetRetrogressionCalculator.GetExactTimesForMercury();
+            if (CancelRequested(e)) return;
 
             PlanetRetrogressionCalculator.venusList = PlanetRetrogressionCalculator.GetVenusList(PlanetRetrogressionCalculator.referenceDT, out PlanetRetrogressionCalculator.venusSpeedList);
             PlanetRetrogressionCalculator.GetExactTimesForVenus();
+            if (CancelRequested(e)) return;
 
             PlanetRetrogressionCalculator.marsList = PlanetRetrogressionCalculator.GetMarsList(PlanetRetrogressionCalculator.referenceDT, out PlanetRetrogressionCalculator.marsSpeedList);
             PlanetRetrogressionCalculator.GetExactTimesForMars();
+            if (CancelRequested(e)) return;
 
             PlanetRetrogressionCalculator.jupiterList = PlanetRetrogressionCalculator.GetJupiterList(PlanetRetrogressionCalculator.referenceDT, out PlanetRetrogressionCalculator.jupiterSpeedList);
             PlanetRetrogressionCalculator.GetExactTimesForJupiter();
+            if (CancelRequested(e)) return;
 
             PlanetRetrogressionCalculator.saturnList = PlanetRetrogressionCalculator.GetSaturnList(PlanetRetrogressionCalculator.referenceDT, out PlanetRetrogressionCalculator.saturnSpeedList);
             PlanetRetrogressionCalculator.GetExactTimesForSaturn();
         }
 
+        private bool CancelRequested(DoWorkEventArgs e)
+        {
+            e.Cancel = retrogressionWorker.CancellationPending;
+            return e.Cancel;
+        }
+
         private void retrogressionWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Cancelled || IsDisposed)
+            {
+                ClearAllLists();
+                return;
+            }
+
             rtxtRetrogressionDisplay.Clear();
 
-            PlanetRetrogressionCalculator.FillTextBoxWithRetrogressionResults(rtxtRetrogressionDisplay, PlanetRetrogressionCalculator.yearOfReference);
+            if (e.Error != null)
+                rtxtRetrogressionDisplay.Text = "Computation failed: " + e.Error.Message;
+            else
+                PlanetRetrogressionCalculator.FillTextBoxWithRetrogressionResults(rtxtRetrogressionDisplay, PlanetRetrogressionCalculator.yearOfReference);
 
             Cursor = Cursors.Default;
 
@@ -274,7 +293,8 @@ namespace SelbeNia
                 retrogressionWorker.CancelAsync();
                 retrogressionWorker.Dispose();
             }
-            ClearAllLists();
+            else
+                ClearAllLists();
             GUIManager.retrogressionCalculatorEngine = null;
         }
     }
