@@ -611,6 +611,7 @@ namespace SelbeNia
     {
       bool result = false;
       double diffPlntDec = Math.Abs(planetA.PlanetDecimalLongitude - planetB.PlanetDecimalLongitude);
+      if (diffPlntDec > 180) diffPlntDec = 360 - diffPlntDec;
       if (diffPlntDec <= orbDef)
       {
         result = true;
@@ -628,6 +629,7 @@ namespace SelbeNia
       //System.Math.Abs(value) method, 
       //which returns the magnitude, or absolute value, of a specified number, regardless of sign.
       double diffPlntCuspDec = Math.Abs(planetA.PlanetDecimalLongitude - hcsp.CuspDecimalStartLongitude);
+      if (diffPlntCuspDec > 180) diffPlntCuspDec = 360 - diffPlntCuspDec;
       if (diffPlntCuspDec <= orbDef)
       {
         result = true;
