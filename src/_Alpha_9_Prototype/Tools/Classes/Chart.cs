@@ -493,7 +493,7 @@ namespace SelbeNia
 
             currentMarsPlanet.IsBenefic = false;
 
-            currentJupiterPlanet.IsBenefic = false;
+            currentJupiterPlanet.IsBenefic = true;
 
             currentSaturnPlanet.IsBenefic = false;
 
@@ -516,7 +516,7 @@ namespace SelbeNia
             #endregion
 
             #region SET COMBUSTION STATUS TRUE OR FALSE
-            if (Math.Abs(currentMoonPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 12.00)
+            if (Math.Abs(Math.IEEERemainder(currentMoonPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 12.00)
             {
                 currentMoonPlanet.IsCombust = true;
             }
@@ -530,7 +530,7 @@ namespace SelbeNia
 
             if (currentMarsPlanet.IsRetrograde == false)
             {
-                if (Math.Abs(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 17.00)
+                if (Math.Abs(Math.IEEERemainder(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 17.00)
                 {
                     currentMarsPlanet.IsCombust = true;
                 }
@@ -541,7 +541,7 @@ namespace SelbeNia
             }
             else
             {
-                if (Math.Abs(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 17.00)
+                if (Math.Abs(Math.IEEERemainder(currentMarsPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 17.00)
                 {
                     currentMarsPlanet.IsCombust = true;
                 }
@@ -553,7 +553,7 @@ namespace SelbeNia
 
             if (currentJupiterPlanet.IsRetrograde==false)
             {
-                if (Math.Abs(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 11.00)
+                if (Math.Abs(Math.IEEERemainder(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 11.00)
                 {
                     currentJupiterPlanet.IsCombust = true;
                 }
@@ -564,7 +564,7 @@ namespace SelbeNia
             }
             else
             {
-                if (Math.Abs(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 11.00)
+                if (Math.Abs(Math.IEEERemainder(currentJupiterPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 11.00)
                 {
                     currentJupiterPlanet.IsCombust = true;
                 }
@@ -574,7 +574,7 @@ namespace SelbeNia
                 }
             }
 
-            if (Math.Abs(currentSaturnPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 15.00)
+            if (Math.Abs(Math.IEEERemainder(currentSaturnPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 15.00)
             {
                 currentSaturnPlanet.IsCombust= true;
             }
@@ -583,7 +583,7 @@ namespace SelbeNia
                 currentSaturnPlanet.IsCombust = false;
             }
 
-            if (Math.Abs(currentVenusPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 8.00)
+            if (Math.Abs(Math.IEEERemainder(currentVenusPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 8.00)
             {
                 currentVenusPlanet.IsCombust = true;
             }
@@ -594,7 +594,7 @@ namespace SelbeNia
 
             if (currentMercuryPlanet.IsRetrograde == false)
             {
-                if (Math.Abs(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 14.00)
+                if (Math.Abs(Math.IEEERemainder(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 14.00)
                 {
                     currentMercuryPlanet.IsCombust = true;
                 }
@@ -605,7 +605,7 @@ namespace SelbeNia
             }
             else
             {
-                if (Math.Abs(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude) <= 12.00)
+                if (Math.Abs(Math.IEEERemainder(currentMercuryPlanet.PlanetDecimalLongitude - currentSunPlanet.PlanetDecimalLongitude, 360.0)) <= 12.00)
                 {
                     currentMercuryPlanet.IsCombust = true;
                 }
