@@ -170,6 +170,7 @@ namespace SelbeNia
 
             for (int i = 0; i < meshaOrder.Count; i++)
             {
+                if (i > 0 && meshaOrder[i] == meshaOrder[i - 1]) continue;
                 foreach (HBody body in mesha)
                 {
                     if (body.BodyRasiLongitude == meshaOrder[i])
@@ -195,6 +196,7 @@ namespace SelbeNia
 
             for (int i = 0; i < vrishabhaOrder.Count; i++)
             {
+                if (i > 0 && vrishabhaOrder[i] == vrishabhaOrder[i - 1]) continue;
                 foreach (HBody body in vrishabha)
                 {
                     if (body.BodyRasiLongitude == vrishabhaOrder[i])
@@ -220,6 +222,7 @@ namespace SelbeNia
 
             for (int i = 0; i < mithunaOrder.Count; i++)
             {
+                if (i > 0 && mithunaOrder[i] == mithunaOrder[i - 1]) continue;
                 foreach (HBody body in mithuna)
                 {
                     if (body.BodyRasiLongitude == mithunaOrder[i])
@@ -245,6 +248,7 @@ namespace SelbeNia
 
             for (int i = 0; i < kataOrder.Count; i++)
             {
+                if (i > 0 && kataOrder[i] == kataOrder[i - 1]) continue;
                 foreach (HBody body in kataka)
                 {
                     if (body.BodyRasiLongitude == kataOrder[i])
@@ -270,6 +274,7 @@ namespace SelbeNia
 
             for (int i = 0; i < simhaOrder.Count; i++)
             {
+                if (i > 0 && simhaOrder[i] == simhaOrder[i - 1]) continue;
                 foreach (HBody body in simha)
                 {
                     if (body.BodyRasiLongitude == simhaOrder[i])
@@ -295,6 +300,7 @@ namespace SelbeNia
 
             for (int i = 0; i < kanyaOrder.Count; i++)
             {
+                if (i > 0 && kanyaOrder[i] == kanyaOrder[i - 1]) continue;
                 foreach (HBody body in kanya)
                 {
                     if (body.BodyRasiLongitude == kanyaOrder[i])
@@ -321,6 +327,7 @@ namespace SelbeNia
 
             for (int i = 0; i < tulaOrder.Count; i++)
             {
+                if (i > 0 && tulaOrder[i] == tulaOrder[i - 1]) continue;
                 foreach (HBody body in tula)
                 {
                     if (body.BodyRasiLongitude == tulaOrder[i])
@@ -347,6 +354,7 @@ namespace SelbeNia
 
             for (int i = 0; i < vrischikOrder.Count; i++)
             {
+                if (i > 0 && vrischikOrder[i] == vrischikOrder[i - 1]) continue;
                 foreach (HBody body in vrischika)
                 {
                     if (body.BodyRasiLongitude == vrischikOrder[i])
@@ -373,6 +381,7 @@ namespace SelbeNia
 
             for (int i = 0; i < dhanusOrder.Count; i++)
             {
+                if (i > 0 && dhanusOrder[i] == dhanusOrder[i - 1]) continue;
                 foreach (HBody body in dhanus)
                 {
                     if (body.BodyRasiLongitude == dhanusOrder[i])
@@ -399,6 +408,7 @@ namespace SelbeNia
 
             for (int i = 0; i < makaraOrder.Count; i++)
             {
+                if (i > 0 && makaraOrder[i] == makaraOrder[i - 1]) continue;
                 foreach (HBody body in makara)
                 {
                     if (body.BodyRasiLongitude == makaraOrder[i])
@@ -425,6 +435,7 @@ namespace SelbeNia
 
             for (int i = 0; i < kumbhaOrder.Count; i++)
             {
+                if (i > 0 && kumbhaOrder[i] == kumbhaOrder[i - 1]) continue;
                 foreach (HBody body in kumbha)
                 {
                     if (body.BodyRasiLongitude == kumbhaOrder[i])
@@ -451,6 +462,7 @@ namespace SelbeNia
 
             for (int i = 0; i < meenaOrder.Count; i++)
             {
+                if (i > 0 && meenaOrder[i] == meenaOrder[i - 1]) continue;
                 foreach (HBody body in meena)
                 {
                     if (body.BodyRasiLongitude == meenaOrder[i])
