@@ -119,6 +119,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in first_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -139,6 +140,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in second_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -158,6 +160,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in third_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -177,6 +180,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in fourth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -196,6 +200,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in fifth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -215,6 +220,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in sixth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -234,6 +240,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in seventh_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -253,6 +260,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in eigth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -273,6 +281,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in ninth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -293,6 +302,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in tenth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -313,6 +323,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in eleventh_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
@@ -333,6 +344,7 @@ namespace SelbeNia
             sortedBodies = new List<NHBody>();
             for (int i = 0; i < lons.Count; i++)
             {
+                if (i > 0 && lons[i] == lons[i - 1]) continue;
                 foreach (var body in twelfth_house)
                 {
                     if (body.BodyRasiLongitude == lons[i]) { sortedBodies.Add(body); }
