@@ -33,7 +33,7 @@ namespace SelbeNia
         /// <param name="hour">Hour of the entered time</param>
         /// <param name="gregflag">Type of Month</param>
         /// <returns>Returns the Julian day number</returns>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_julday")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_julday")]
         public static extern double swe_julday(int year, int month, int day, double hour, int gregflag);
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace SelbeNia
         /// 0) Object is circumpolar. There will be no rising or setting, but <paramref name="tret"/> will return the time of importance that would have occurred, for instance an upper meridian transit.
         /// 999999999:	the event searched for does not occur for that particular planet 
         /// </returns>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_rise_trans")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_rise_trans")]
         public static extern int swe_rise_trans(double tjd_ut, int ipl, string starname,
             int epheflag, int rsmi, double[] geopos, double atpress, double attemp, double[] tret, StringBuilder serr);
 
@@ -78,7 +78,7 @@ namespace SelbeNia
         /// <param name="month">Month of the entered date</param>
         /// <param name="day">Day of the entered date</param>
         /// <param name="hour">Hour of the entered time</param>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_revjul")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_revjul")]
         public static extern void swe_revjul(double tjd, int gregflag, ref int year, ref int month, ref int day, ref double hour);
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace SelbeNia
         /// </summary>
         /// <param name="tjd_ut">Julian day number</param>
         /// <returns>Returns the sidereal time</returns>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_sidtime")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_sidtime")]
         public static extern double swe_sidtime(double tjd_ut);
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace SelbeNia
         /// <param name="sid_mode">sidereal mode</param>
         /// <param name="t0">reference date for ayanamsha, only for the user defined ayanamsha SE_SIDM_USER</param>
         /// <param name="ayan_t0">ayanamsha value at reference date t0, only for the user defined ayanamsha SE_SIDM_USER</param>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_set_sid_mode")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_set_sid_mode")]
         public static extern void swe_set_sid_mode(int sid_mode, double t0, double ayan_t0);
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace SelbeNia
         /// </summary>
         /// <param name="tjd_ut">Julian day number</param>
         /// <returns>Returns the ayanamsha value</returns>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_get_ayanamsa_ut")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_get_ayanamsa_ut")]
         public static extern double swe_get_ayanamsa_ut(double tjd_ut);
 
         /// <summary>
@@ -115,17 +115,17 @@ namespace SelbeNia
         /// <param name="hsys">Character for house sytem</param>
         /// <param name="housecusps">The cusps return array</param>
         /// <param name="ascmc">The ascendant and midheaven return array</param>
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_houses")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_houses")]
         public static extern int swe_houses(double tjd_ut, Double geolat, Double geolon, int hsys, double[] housecusps, double[] ascmc);
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_houses_armc")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_houses_armc")]
         public static extern int swe_houses_armc(double armcVal, Double geolat, Double eps, int hsys, double[] housecusps, double[] ascmc);
         #region Planetary Functions
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_set_ephe_path")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_set_ephe_path")]
         public static extern int swe_set_ephe_path(string ephePath);
 
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_calc_ut")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_calc_ut")]
         public static extern int swe_calc_ut(Double tjd_ut, int ipl, int iflag, Double[] values, char[] error);
-        [DllImport("quaririoEpheCalc32.dll", EntryPoint = "swe_nod_aps_ut")]
+        [DllImport("libswe.so.2", EntryPoint = "swe_nod_aps_ut")]
         public static extern int swe_nod_aps_ut(Double tjd_ut, int ipl, int iflag, int methodUsed, Double[] ascNodeVal, Double[] dscNodeVal,
                 Double[] perihelVal, Double[] aphelVal, char[] error);
 
