@@ -1,150 +1,212 @@
-using System.Windows.Forms;
-using System.Drawing.Imaging;
-
+#region Using Directives
+using System.Collections.Generic;
+using MelnoDex_Controls;
+#endregion
 namespace SelbeNia
 {
-    ///<summary>Controls calling windows, populating tree views etc</summary>
     public static partial class GUIManager
     {
-        ///<summary>Fills the given TreeView with the Dasa's in the given chart for Vim Dasha and keeps in in hierarchy</summary>
-        public static void FillTreeViewForVimDasha(TreeView tv, Chart givenChart)
+        #region common variable List
+        public static bool NewBCDBSearched = false;
+        public static bool NewHCDBSearched = false;
+        public static bool NewBCDBPlaceCreated = false;
+        public static bool NewHCDBPlaceCreated = false;
+        public static BhavaKundali instanceBhavaKundaliScreen = null;
+        public static EphemerisGeneratorScreen ephemerisCalcScreen = null;
+        public static PanchangaGeneratorScreen panchangaCalcScreen = null;
+        public static LagnaTransitCalc lagnaCalcScreen = null;
+        public static LuminariesRiseSetScreen luminariesCalcScreen = null;
+        public static PlanetTransitFinder transitFinder = null;
+        public static SensitivePoint sensitivePointOfZodiac = null;
+        public static ZodiacPoints zodiacPointFinder = null;
+        public static GhatiConverter gvConverter = null;
+        public static TimesConverter timeConvertingTool = null;
+        public static PlanetaryRetroFinder retrogressionCalculatorEngine = null;
+        public static LagnaRiseTimeCalculator lagnaRisingSignCalculator = null;
+        public static System.Drawing.Color[] allToolPlanetColors = new System.Drawing.Color[9];
+        #endregion
+        #region Draw Bhava Spasta
+        public static void DrawBhavaSpasta(BhavaSpastaDisplay rpDisplay,Chart givenChart)
         {
-            int Ctr, SubCtr, SubSubCtr, SubSubSubCtr, SubSubSubSubCtr;
+            rpDisplay.LagnaSignLord = "";
+            rpDisplay.LagnaStarLord = "";
+            rpDisplay.LagnaSubLord  = "";
+            rpDisplay.LagnaSubSubLord = "";
 
-            //Clear the tree, Add the Mahadasha's first
-            tv.Nodes.Clear();
-            Mahadasha[] Mahadashas = new Mahadasha[]{   givenChart.ChartVimDasha.FirstMD,givenChart.ChartVimDasha.SecondMD,givenChart.ChartVimDasha.ThirdMD,
-                                                        givenChart.ChartVimDasha.FourthMD,givenChart.ChartVimDasha.FifthMD,givenChart.ChartVimDasha.SixthMD,
-                                                        givenChart.ChartVimDasha.SeventhMD,givenChart.ChartVimDasha.EigthMD,givenChart.ChartVimDasha.NinthMD};
+            rpDisplay.SecondCuspSignLord = "";
+            rpDisplay.SecondCuspStarLord = "";
+            rpDisplay.SecondCuspSubLord = "";
+            rpDisplay.SecondCuspSubSubLord = "";
 
-            for (Ctr = 0; Ctr < 9; Ctr++)
-                tv.Nodes.Add(Mahadashas[Ctr].DashaLord + "  " + Mahadashas[Ctr].Begins.ToString("dd MMM yyyy") + " TO " + Mahadashas[Ctr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.ThirdCuspSignLord = "";
+            rpDisplay.ThirdCuspStarLord = "";
+            rpDisplay.ThirdCuspSubLord = "";
+            rpDisplay.ThirdCuspSubSubLord = "";
 
-            //For the first MD/AD
-            Antara[] FirstMDAnts = new Antara[]{givenChart.ChartVimDasha.FirstMD.IAnt,givenChart.ChartVimDasha.FirstMD.IIAnt,givenChart.ChartVimDasha.FirstMD.IIIAnt,
-                                                             givenChart.ChartVimDasha.FirstMD.IVAnt,givenChart.ChartVimDasha.FirstMD.VAnt,givenChart.ChartVimDasha.FirstMD.VIAnt,
-                                                              givenChart.ChartVimDasha.FirstMD.VIIAnt,givenChart.ChartVimDasha.FirstMD.VIIIAnt,givenChart.ChartVimDasha.FirstMD.IXAnt};
+            rpDisplay.FourthCuspSignLord = "";
+            rpDisplay.FourthCuspStarLord = "";
+            rpDisplay.FourthCuspSubLord = "";
+            rpDisplay.FourthCuspSubSubLord = "";
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[0].Nodes.Add(FirstMDAnts[SubCtr].Lord + "  " + FirstMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + FirstMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.FifthCuspSignLord = "";
+            rpDisplay.FifthCuspStarLord = "";
+            rpDisplay.FifthCuspSubLord = "";
+            rpDisplay.FifthCuspSubSubLord = "";
 
-            //For Second MD/AD
-            Antara[] SecondMDAnts = new Antara[]{   givenChart.ChartVimDasha.SecondMD.IAnt,givenChart.ChartVimDasha.SecondMD.IIAnt,givenChart.ChartVimDasha.SecondMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.SecondMD.IVAnt,givenChart.ChartVimDasha.SecondMD.VAnt,givenChart.ChartVimDasha.SecondMD.VIAnt,
-                                                    givenChart.ChartVimDasha.SecondMD.VIIAnt,givenChart.ChartVimDasha.SecondMD.VIIIAnt,givenChart.ChartVimDasha.SecondMD.IXAnt};
+            rpDisplay.SixthCuspSignLord = "";
+            rpDisplay.SixthCuspStarLord = "";
+            rpDisplay.SixthCuspSubLord = "";
+            rpDisplay.SixthCuspSubSubLord = "";
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[1].Nodes.Add(SecondMDAnts[SubCtr].Lord + "  " + SecondMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + SecondMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.SeventhCuspSignLord = "";
+            rpDisplay.SeventhCuspStarLord = "";
+            rpDisplay.SeventhCuspSubLord = "";
+            rpDisplay.SeventhCuspSubSubLord = "";
 
-            //For Third MD/AD
-            Antara[] ThirdMDAnts = new Antara[]{    givenChart.ChartVimDasha.ThirdMD.IAnt,givenChart.ChartVimDasha.ThirdMD.IIAnt,givenChart.ChartVimDasha.ThirdMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.ThirdMD.IVAnt,givenChart.ChartVimDasha.ThirdMD.VAnt,givenChart.ChartVimDasha.ThirdMD.VIAnt,
-                                                    givenChart.ChartVimDasha.ThirdMD.VIIAnt,givenChart.ChartVimDasha.ThirdMD.VIIIAnt,givenChart.ChartVimDasha.ThirdMD.IXAnt};
+            rpDisplay.EigthCuspSignLord = "";
+            rpDisplay.EigthCuspStarLord = "";
+            rpDisplay.EigthCuspSubLord = "";
+            rpDisplay.EigthCuspSubSubLord = "";
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[2].Nodes.Add(ThirdMDAnts[SubCtr].Lord + "  " + ThirdMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + ThirdMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.NinthCuspSignLord = "";
+            rpDisplay.NinthCuspStarLord = "";
+            rpDisplay.NinthCuspSubLord = "";
+            rpDisplay.NinthCuspSubSubLord = "";
 
-            //For Fourth MD/AD
-            Antara[] FourthMDAnts = new Antara[]{   givenChart.ChartVimDasha.FourthMD.IAnt,givenChart.ChartVimDasha.FourthMD.IIAnt,givenChart.ChartVimDasha.FourthMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.FourthMD.IVAnt,givenChart.ChartVimDasha.FourthMD.VAnt,givenChart.ChartVimDasha.FourthMD.VIAnt,
-                                                    givenChart.ChartVimDasha.FourthMD.VIIAnt,givenChart.ChartVimDasha.FourthMD.VIIIAnt,givenChart.ChartVimDasha.FourthMD.IXAnt};
+            rpDisplay.TenthCuspSignLord = "";
+            rpDisplay.TenthCuspStarLord = "";
+            rpDisplay.TenthCuspSubLord = "";
+            rpDisplay.TenthCuspSubSubLord = "";
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[3].Nodes.Add(FourthMDAnts[SubCtr].Lord + "  " + FourthMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + FourthMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.EleventhCuspSignLord = "";
+            rpDisplay.EleventhCuspStarLord = "";
+            rpDisplay.EleventhCuspSubLord = "";
+            rpDisplay.EleventhCuspSubSubLord = "";
 
-            //For Fifth MD/AD
-            Antara[] FifthMDAnts = new Antara[]{    givenChart.ChartVimDasha.FifthMD.IAnt,givenChart.ChartVimDasha.FifthMD.IIAnt,givenChart.ChartVimDasha.FifthMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.FifthMD.IVAnt,givenChart.ChartVimDasha.FifthMD.VAnt,givenChart.ChartVimDasha.FifthMD.VIAnt,
-                                                    givenChart.ChartVimDasha.FifthMD.VIIAnt,givenChart.ChartVimDasha.FifthMD.VIIIAnt,givenChart.ChartVimDasha.FifthMD.IXAnt};
+            rpDisplay.TwelfthCuspSignLord = "";
+            rpDisplay.TwelfthCuspStarLord = "";
+            rpDisplay.TwelfthCuspSubLord = "";
+            rpDisplay.TwelfthCuspSubSubLord = "";
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[4].Nodes.Add(FifthMDAnts[SubCtr].Lord + "  " + FifthMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + FifthMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.EmptyHouseCusps = "";
+            
+            rpDisplay.LagnaSignLord = GetPlanetAlias(givenChart.currentLagnaCusp.CuspRasiD1.RasiLord);
+            rpDisplay.LagnaStarLord = GetPlanetAlias(givenChart.currentLagnaCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.LagnaSubLord = GetPlanetAlias(givenChart.currentLagnaCusp.CuspSubLordName);
+            rpDisplay.LagnaSubSubLord = GetPlanetAlias(givenChart.currentLagnaCusp.CuspSSLord);
 
-            //For Sixth MD/AD
-            Antara[] SixthMDAnts = new Antara[]{    givenChart.ChartVimDasha.SixthMD.IAnt,givenChart.ChartVimDasha.SixthMD.IIAnt,givenChart.ChartVimDasha.SixthMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.SixthMD.IVAnt,givenChart.ChartVimDasha.SixthMD.VAnt,givenChart.ChartVimDasha.SixthMD.VIAnt,
-                                                    givenChart.ChartVimDasha.SixthMD.VIIAnt,givenChart.ChartVimDasha.SixthMD.VIIIAnt,givenChart.ChartVimDasha.SixthMD.IXAnt};
+            rpDisplay.SecondCuspSignLord = GetPlanetAlias(givenChart.currentSecondCusp.CuspRasiD1.RasiLord);
+            rpDisplay.SecondCuspStarLord = GetPlanetAlias(givenChart.currentSecondCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.SecondCuspSubLord = GetPlanetAlias(givenChart.currentSecondCusp.CuspSubLordName);
+            rpDisplay.SecondCuspSubSubLord = GetPlanetAlias(givenChart.currentSecondCusp.CuspSSLord);
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[5].Nodes.Add(SixthMDAnts[SubCtr].Lord + "  " + SixthMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + SixthMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.ThirdCuspSignLord = GetPlanetAlias(givenChart.currentThirdCusp.CuspRasiD1.RasiLord);
+            rpDisplay.ThirdCuspStarLord = GetPlanetAlias(givenChart.currentThirdCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.ThirdCuspSubLord = GetPlanetAlias(givenChart.currentThirdCusp.CuspSubLordName);
+            rpDisplay.ThirdCuspSubSubLord = GetPlanetAlias(givenChart.currentThirdCusp.CuspSSLord);
 
-            //For Seventh MD/AD
-            Antara[] SeventhMDAnts = new Antara[]{  givenChart.ChartVimDasha.SeventhMD.IAnt,givenChart.ChartVimDasha.SeventhMD.IIAnt,givenChart.ChartVimDasha.SeventhMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.SeventhMD.IVAnt,givenChart.ChartVimDasha.SeventhMD.VAnt,givenChart.ChartVimDasha.SeventhMD.VIAnt,
-                                                    givenChart.ChartVimDasha.SeventhMD.VIIAnt,givenChart.ChartVimDasha.SeventhMD.VIIIAnt,givenChart.ChartVimDasha.SeventhMD.IXAnt};
+            rpDisplay.FourthCuspSignLord = GetPlanetAlias(givenChart.currentFourthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.FourthCuspStarLord = GetPlanetAlias(givenChart.currentFourthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.FourthCuspSubLord = GetPlanetAlias(givenChart.currentFourthCusp.CuspSubLordName);
+            rpDisplay.FourthCuspSubSubLord = GetPlanetAlias(givenChart.currentFourthCusp.CuspSSLord);
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[6].Nodes.Add(SeventhMDAnts[SubCtr].Lord + "  " + SeventhMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + SeventhMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.FifthCuspSignLord  = GetPlanetAlias(givenChart.currentFifthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.FifthCuspStarLord  = GetPlanetAlias(givenChart.currentFifthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.FifthCuspSubLord   = GetPlanetAlias(givenChart.currentFifthCusp.CuspSubLordName);
+            rpDisplay.FifthCuspSubSubLord  = GetPlanetAlias(givenChart.currentFifthCusp.CuspSSLord);
 
-            //For Eighth MD/AD
-            Antara[] EightMDAnts = new Antara[]{    givenChart.ChartVimDasha.EigthMD.IAnt,givenChart.ChartVimDasha.EigthMD.IIAnt,givenChart.ChartVimDasha.EigthMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.EigthMD.IVAnt,givenChart.ChartVimDasha.EigthMD.VAnt,givenChart.ChartVimDasha.EigthMD.VIAnt,
-                                                    givenChart.ChartVimDasha.EigthMD.VIIAnt,givenChart.ChartVimDasha.EigthMD.VIIIAnt,givenChart.ChartVimDasha.EigthMD.IXAnt};
+            rpDisplay.SixthCuspSignLord =  GetPlanetAlias(givenChart.currentSixthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.SixthCuspStarLord = GetPlanetAlias(givenChart.currentSixthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.SixthCuspSubLord = GetPlanetAlias(givenChart.currentSixthCusp.CuspSubLordName);
+            rpDisplay.SixthCuspSubSubLord = GetPlanetAlias(givenChart.currentSixthCusp.CuspSSLord);
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[7].Nodes.Add(EightMDAnts[SubCtr].Lord + "  " + EightMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + EightMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.SeventhCuspSignLord = GetPlanetAlias(givenChart.currentSeventhCusp.CuspRasiD1.RasiLord);
+            rpDisplay.SeventhCuspStarLord = GetPlanetAlias(givenChart.currentSeventhCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.SeventhCuspSubLord = GetPlanetAlias(givenChart.currentSeventhCusp.CuspSubLordName);
+            rpDisplay.SeventhCuspSubSubLord = GetPlanetAlias(givenChart.currentSeventhCusp.CuspSSLord);
 
-            //For Ninth MD/AD
-            Antara[] NinthMDAnts = new Antara[]{    givenChart.ChartVimDasha.NinthMD.IAnt,givenChart.ChartVimDasha.NinthMD.IIAnt,givenChart.ChartVimDasha.NinthMD.IIIAnt,
-                                                    givenChart.ChartVimDasha.NinthMD.IVAnt,givenChart.ChartVimDasha.NinthMD.VAnt,givenChart.ChartVimDasha.NinthMD.VIAnt,
-                                                    givenChart.ChartVimDasha.NinthMD.VIIAnt,givenChart.ChartVimDasha.NinthMD.VIIIAnt,givenChart.ChartVimDasha.NinthMD.IXAnt};
+            rpDisplay.EigthCuspSignLord = GetPlanetAlias(givenChart.currentEigthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.EigthCuspStarLord = GetPlanetAlias(givenChart.currentEigthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.EigthCuspSubLord = GetPlanetAlias(givenChart.currentEigthCusp.CuspSubLordName);
+            rpDisplay.EigthCuspSubSubLord = GetPlanetAlias(givenChart.currentEigthCusp.CuspSSLord);
 
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
-                tv.Nodes[8].Nodes.Add(NinthMDAnts[SubCtr].Lord + "  " + NinthMDAnts[SubCtr].Begins.ToString("dd MMM yyyy") + " TO " + NinthMDAnts[SubCtr].Ends.ToString("dd MMM yyyy"));
+            rpDisplay.NinthCuspSignLord =GetPlanetAlias( givenChart.currentNinthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.NinthCuspStarLord = GetPlanetAlias(givenChart.currentNinthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.NinthCuspSubLord = GetPlanetAlias(givenChart.currentNinthCusp.CuspSubLordName);
+            rpDisplay.NinthCuspSubSubLord = GetPlanetAlias(givenChart.currentNinthCusp.CuspSSLord);
 
-            //Now fill in all Pratyantara Dashas
-            for (SubCtr = 0; SubCtr < 9; SubCtr++)
+            rpDisplay.TenthCuspSignLord = GetPlanetAlias(givenChart.currentTenthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.TenthCuspStarLord = GetPlanetAlias(givenChart.currentTenthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.TenthCuspSubLord = GetPlanetAlias(givenChart.currentTenthCusp.CuspSubLordName);
+            rpDisplay.TenthCuspSubSubLord = GetPlanetAlias(givenChart.currentTenthCusp.CuspSSLord);
+
+            rpDisplay.EleventhCuspSignLord =GetPlanetAlias( givenChart.currentEleventhCusp.CuspRasiD1.RasiLord);
+            rpDisplay.EleventhCuspStarLord = GetPlanetAlias(givenChart.currentEleventhCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.EleventhCuspSubLord = GetPlanetAlias(givenChart.currentEleventhCusp.CuspSubLordName);
+            rpDisplay.EleventhCuspSubSubLord = GetPlanetAlias(givenChart.currentEleventhCusp.CuspSSLord);
+
+            rpDisplay.TwelfthCuspSignLord = GetPlanetAlias(givenChart.currentTwelfthCusp.CuspRasiD1.RasiLord);
+            rpDisplay.TwelfthCuspStarLord = GetPlanetAlias(givenChart.currentTwelfthCusp.CuspNakshatra.NakshatraLord);
+            rpDisplay.TwelfthCuspSubLord = GetPlanetAlias(givenChart.currentTwelfthCusp.CuspSubLordName);
+            rpDisplay.TwelfthCuspSubSubLord = GetPlanetAlias(givenChart.currentTwelfthCusp.CuspSSLord);
+
+            List<HouseCusp> emptyCusps = new List<HouseCusp>();
+            string emt = "Cusps which are empty are: ";
+            foreach (HouseCusp cuspIt in givenChart.allCusps)
             {
-                Antara[] Ants = new Antara[]{   Mahadashas[SubCtr].IAnt,Mahadashas[SubCtr].IIAnt,Mahadashas[SubCtr].IIIAnt,Mahadashas[SubCtr].IVAnt,
-                                                Mahadashas[SubCtr].VAnt,Mahadashas[SubCtr].VIAnt,Mahadashas[SubCtr].VIIAnt,Mahadashas[SubCtr].VIIIAnt,Mahadashas[SubCtr].IXAnt};
-
-                for (SubSubCtr = 0; SubSubCtr < 9; SubSubCtr++)//For each Antara
+                if (cuspIt.IsEmptyHouse)
                 {
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].IPrat.Lord + " " + Ants[SubSubCtr].IPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].IPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].IIPrat.Lord + " " + Ants[SubSubCtr].IIPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].IIPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].IIIPrat.Lord + " " + Ants[SubSubCtr].IIIPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].IIIPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].IVPrat.Lord + " " + Ants[SubSubCtr].IVPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].IVPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].VPrat.Lord + " " + Ants[SubSubCtr].VPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].VPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].VIPrat.Lord + " " + Ants[SubSubCtr].VIPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].VIPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].VIIPrat.Lord + " " + Ants[SubSubCtr].VIIPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].VIIPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].VIIIPrat.Lord + " " + Ants[SubSubCtr].VIIIPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].VIIIPrat.Ends.ToString("dd MMM yyyy"));
-                    tv.Nodes[SubCtr].Nodes[SubSubCtr].Nodes.Add(Ants[SubSubCtr].IXPrat.Lord + " " + Ants[SubSubCtr].IXPrat.Begins.ToString("dd MMM yyyy") + " TO " + Ants[SubSubCtr].IXPrat.Ends.ToString("dd MMM yyyy"));
+                    emptyCusps.Add(cuspIt);
                 }
             }
-
-            //Finally the Sukshma dashas
-            for (SubSubSubCtr = 0; SubSubSubCtr < 9; SubSubSubCtr++)
+            if (emptyCusps.Count == 0)
             {
-                Antara[] Ants = new Antara[]{   Mahadashas[SubSubSubCtr].IAnt,Mahadashas[SubSubSubCtr].IIAnt,Mahadashas[SubSubSubCtr].IIIAnt,Mahadashas[SubSubSubCtr].IVAnt,
-                                                Mahadashas[SubSubSubCtr].VAnt,Mahadashas[SubSubSubCtr].VIAnt,Mahadashas[SubSubSubCtr].VIIAnt,Mahadashas[SubSubSubCtr].VIIIAnt,Mahadashas[SubSubSubCtr].IXAnt};
-
-                for (SubSubSubSubCtr = 0; SubSubSubSubCtr < 9; SubSubSubSubCtr++)//for each Antara
+                emt = "No Cusps are Empty";
+            }
+            else
+            {
+                foreach (HouseCusp ecit in emptyCusps)
                 {
-                    Pratyantara[] prats = new Pratyantara[]{   Ants[SubSubSubSubCtr].IPrat,
-                                                Ants[SubSubSubSubCtr].IIPrat,
-                                                Ants[SubSubSubSubCtr].IIIPrat,
-                                                Ants[SubSubSubSubCtr].IVPrat,
-                                                Ants[SubSubSubSubCtr].VPrat,
-                                                Ants[SubSubSubSubCtr].VIPrat,
-                                                Ants[SubSubSubSubCtr].VIIPrat,
-                                                Ants[SubSubSubSubCtr].VIIIPrat,
-                                                Ants[SubSubSubSubCtr].IXPrat};
-
-                    for (Ctr = 0; Ctr < 9; Ctr++)
-                    {
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].ISook.Lord + " " + prats[Ctr].ISook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].ISook.Begins.ToShortTimeString() + " TO " + prats[Ctr].ISook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].ISook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].IISook.Lord + " " + prats[Ctr].IISook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].IISook.Begins.ToShortTimeString() + " TO " + prats[Ctr].IISook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].IISook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].IIISook.Lord + " " + prats[Ctr].IIISook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].IIISook.Begins.ToShortTimeString() + " TO " + prats[Ctr].IIISook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].IIISook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].IVSook.Lord + " " + prats[Ctr].IVSook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].IVSook.Begins.ToShortTimeString() + " TO " + prats[Ctr].IVSook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].IVSook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].VSook.Lord + " " + prats[Ctr].VSook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].VSook.Begins.ToShortTimeString() + " TO " + prats[Ctr].VSook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].VSook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].VISook.Lord + " " + prats[Ctr].VISook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].VISook.Begins.ToShortTimeString() + " TO " + prats[Ctr].VISook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].VISook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].VIISook.Lord + " " + prats[Ctr].VIISook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].VIISook.Begins.ToShortTimeString() + " TO " + prats[Ctr].VIISook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].VIISook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].VIIISook.Lord + " " + prats[Ctr].VIIISook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].VIIISook.Begins.ToShortTimeString() + " TO " + prats[Ctr].VIIISook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].VIIISook.Ends.ToShortTimeString());
-                        tv.Nodes[SubSubSubCtr].Nodes[SubSubSubSubCtr].Nodes[Ctr].Nodes.Add(prats[Ctr].IXSook.Lord + " " + prats[Ctr].IXSook.Begins.ToString("dd MMM yyyy") + " " + prats[Ctr].IXSook.Begins.ToShortTimeString() + " TO " + prats[Ctr].IXSook.Ends.ToString("dd MMM yyyy") + " " + prats[Ctr].IXSook.Ends.ToShortTimeString());
-
-                    }
+                    emt = emt + ecit.CuspNumber.ToString()+"  ";
                 }
             }
+            rpDisplay.EmptyHouseCusps = emt;
+            rpDisplay.Refresh();
         }
+        #endregion
+        #region Other Methods
+        public static double[] RemoveNegativeSign(double[] valArray)
+        {
+            for (int arrI=0;arrI<=valArray.GetUpperBound(0);arrI++)
+            {
+                if (valArray[arrI] < 0.0)
+                {
+                    valArray[arrI] = valArray[arrI] * -1;
+                }
+            }
+            return valArray;
+        }
+        public static string[] GetLongLatDir(double Longitude, double Latitude)
+        {
+            string[] latLongDir = new string[2];
+            if (Longitude >= 0)
+            {
+                latLongDir[0] = "E";
+            }
+            else
+            {
+                latLongDir[0] = "W";
+            }
+            if (Latitude >= 0)
+            {
+                latLongDir[1] = "N";
+            }
+            else
+            {
+                latLongDir[1] = "S";
+            }
+            return latLongDir;
+        }
+        #endregion
     }
 }
