@@ -1013,12 +1013,12 @@ namespace SelbeNia
         /// <returns>double array[2]. First element will be true obliquity of ecliptic. The second value will be current rate of change of change of obliquity per century</returns>
         public static double[] GetEclipticObliquity(DateTime refDateTime, double GMTOffSet, double Longitude, double Latitude, int AyanamshaMode, string ephePath)
         {
-            double[] javResult = new double[6];
+            double[] obliquityAndNutation = new double[6];
             double[] retArray = new double[2];
             double juldat = JulDay(refDateTime.Day, refDateTime.Month, refDateTime.Year, refDateTime.Hour, refDateTime.Minute, refDateTime.Second, GMTOffSet);
-            WrapperClass.GetObliquityOfEcliptic(juldat, javResult, ephePath);
-            retArray[0] = javResult[0];
-            retArray[1] = javResult[1];
+            WrapperClass.GetObliquityOfEcliptic(juldat, obliquityAndNutation, ephePath);
+            retArray[0] = obliquityAndNutation[0];
+            retArray[1] = obliquityAndNutation[1];
             return retArray;
         }
 

@@ -17,7 +17,7 @@ namespace SelbeNia
             int Minute = refDT.Minute;
             int Second = refDT.Second;
 
-            double[] fooMd = new double[12];
+            double[] nirayanaLongitudes = new double[12];
 
             double jDay = JulDay(Day, Month, Year, Hour, Minute, Second, GMTOffSet);
 
@@ -56,66 +56,66 @@ namespace SelbeNia
 
             //Convert to Nirayana
 
-            fooMd[0] = sunMd[0] - currAyanamshaValue;
-            fooMd[0] = RevAll(fooMd[0], 360);
+            nirayanaLongitudes[0] = sunMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[0] = RevAll(nirayanaLongitudes[0], 360);
 
-            fooMd[1] = moonMd[0] - currAyanamshaValue;
-            fooMd[1] = RevAll(fooMd[1], 360);
+            nirayanaLongitudes[1] = moonMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[1] = RevAll(nirayanaLongitudes[1], 360);
 
-            fooMd[2] = mercuryMd[0] - currAyanamshaValue;
-            fooMd[2] = RevAll(fooMd[2], 360);
+            nirayanaLongitudes[2] = mercuryMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[2] = RevAll(nirayanaLongitudes[2], 360);
 
-            fooMd[3] = venusMd[0] - currAyanamshaValue;
-            fooMd[3] = RevAll(fooMd[3], 360);
+            nirayanaLongitudes[3] = venusMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[3] = RevAll(nirayanaLongitudes[3], 360);
 
-            fooMd[4] = marsMd[0] - currAyanamshaValue;
-            fooMd[4] = RevAll(fooMd[4], 360);
+            nirayanaLongitudes[4] = marsMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[4] = RevAll(nirayanaLongitudes[4], 360);
 
-            fooMd[5] = jupiterMd[0] - currAyanamshaValue;
-            fooMd[5] = RevAll(fooMd[5], 360);
+            nirayanaLongitudes[5] = jupiterMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[5] = RevAll(nirayanaLongitudes[5], 360);
 
-            fooMd[6] = saturnMd[0] - currAyanamshaValue;
-            fooMd[6] = RevAll(fooMd[6], 360);
+            nirayanaLongitudes[6] = saturnMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[6] = RevAll(nirayanaLongitudes[6], 360);
 
-            fooMd[7] = rahuMd[0] - currAyanamshaValue;
-            fooMd[7] = RevAll(fooMd[7], 360);
+            nirayanaLongitudes[7] = rahuMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[7] = RevAll(nirayanaLongitudes[7], 360);
 
-            fooMd[8] = fooMd[7] + 180.0;
-            fooMd[8] = RevAll(fooMd[8], 360);
+            nirayanaLongitudes[8] = nirayanaLongitudes[7] + 180.0;
+            nirayanaLongitudes[8] = RevAll(nirayanaLongitudes[8], 360);
 
-            fooMd[9] = uranusMd[0] - currAyanamshaValue;
-            fooMd[9] = RevAll(fooMd[9], 360);
+            nirayanaLongitudes[9] = uranusMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[9] = RevAll(nirayanaLongitudes[9], 360);
 
-            fooMd[10] = neptuneMd[0] - currAyanamshaValue;
-            fooMd[10] = RevAll(fooMd[10], 360);
+            nirayanaLongitudes[10] = neptuneMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[10] = RevAll(nirayanaLongitudes[10], 360);
 
-            fooMd[11] = plutoMd[0] - currAyanamshaValue;
-            fooMd[11] = RevAll(fooMd[11], 360);
+            nirayanaLongitudes[11] = plutoMd[0] - currAyanamshaValue;
+            nirayanaLongitudes[11] = RevAll(nirayanaLongitudes[11], 360);
 
-            sunDMS = DecimalToDMSHMS(fooMd[0]);
-            moonDMS = DecimalToDMSHMS(fooMd[1]);
-            mercuryDMS = DecimalToDMSHMS(fooMd[2]);
-            venusDMS = DecimalToDMSHMS(fooMd[3]);
-            marsDMS = DecimalToDMSHMS(fooMd[4]);
-            jupiterDMS = DecimalToDMSHMS(fooMd[5]);
-            saturnDMS = DecimalToDMSHMS(fooMd[6]);
-            rahuDMS = DecimalToDMSHMS(fooMd[7]);
-            ketuDMS = DecimalToDMSHMS(fooMd[8]);
-            uranusDMS = DecimalToDMSHMS(fooMd[9]);
-            neptuneDMS = DecimalToDMSHMS(fooMd[10]);
-            plutoDMS = DecimalToDMSHMS(fooMd[11]);
+            sunDMS = DecimalToDMSHMS(nirayanaLongitudes[0]);
+            moonDMS = DecimalToDMSHMS(nirayanaLongitudes[1]);
+            mercuryDMS = DecimalToDMSHMS(nirayanaLongitudes[2]);
+            venusDMS = DecimalToDMSHMS(nirayanaLongitudes[3]);
+            marsDMS = DecimalToDMSHMS(nirayanaLongitudes[4]);
+            jupiterDMS = DecimalToDMSHMS(nirayanaLongitudes[5]);
+            saturnDMS = DecimalToDMSHMS(nirayanaLongitudes[6]);
+            rahuDMS = DecimalToDMSHMS(nirayanaLongitudes[7]);
+            ketuDMS = DecimalToDMSHMS(nirayanaLongitudes[8]);
+            uranusDMS = DecimalToDMSHMS(nirayanaLongitudes[9]);
+            neptuneDMS = DecimalToDMSHMS(nirayanaLongitudes[10]);
+            plutoDMS = DecimalToDMSHMS(nirayanaLongitudes[11]);
 
-            return fooMd;
+            return nirayanaLongitudes;
         }
 
         public static string GetTodayTithiName(DateTime requiredDate, double GMTOffSet, double Longitude, double Latitude, int AyanamshaMode, string ephePath, bool NodesTruePos)
         {
-            double[] planetLocsFoo = new double[9];
+            double[] planetLongitudes = new double[9];
 
-            planetLocsFoo = GetNinePlanets(requiredDate, GMTOffSet, Longitude, Latitude, AyanamshaMode, ephePath, NodesTruePos);
+            planetLongitudes = GetNinePlanets(requiredDate, GMTOffSet, Longitude, Latitude, AyanamshaMode, ephePath, NodesTruePos);
 
-            double sunDegree = planetLocsFoo[0];
-            double moonDegree = planetLocsFoo[1];
+            double sunDegree = planetLongitudes[0];
+            double moonDegree = planetLongitudes[1];
 
             double tithiDeg = 0.0;
 
@@ -223,12 +223,12 @@ namespace SelbeNia
 
         public static string GetTodayTithiName(DateTime requiredDate, double GMTOffSet, double Longitude, double Latitude, int AyanamshaMode, string ephePath, bool NodesTruePos, out string karanaNm)
         {
-            double[] planetLocsFoo = new double[9];
+            double[] planetLongitudes = new double[9];
 
-            planetLocsFoo = GetNinePlanets(requiredDate, GMTOffSet, Longitude, Latitude, AyanamshaMode, ephePath, NodesTruePos);
+            planetLongitudes = GetNinePlanets(requiredDate, GMTOffSet, Longitude, Latitude, AyanamshaMode, ephePath, NodesTruePos);
 
-            double sunDegree = planetLocsFoo[0];
-            double moonDegree = planetLocsFoo[1];
+            double sunDegree = planetLongitudes[0];
+            double moonDegree = planetLongitudes[1];
 
             double tithiDeg = 0.0;
 
@@ -877,34 +877,34 @@ namespace SelbeNia
             out double[] SayanaCusps)
         {
             double[] currHsCuspsRev = new double[12];
-            double[] currHsCuspsFoo = new double[13];
-            double[] currHsCuspsFoo2 = new double[10];
+            double[] cusps = new double[13];
+            double[] ascValues = new double[10];
 
             WrapperClass.GetHouseCusps(JulDay(Day, Month, Year, Hour, Minute, Second, GMTOffSet), Latitude, Longitude,
-                HouseSystem, currHsCuspsFoo, currHsCuspsFoo2);
+                HouseSystem, cusps, ascValues);
 
             double gotAyanamsha = GetAyanamsha(Hour, Minute, Second, Year, Month, Day, GMTOffSet, AyanamshaMode);
 
             //Populate Sayana House cusps first
 
-            double[] fooCusps = new double[12];
+            double[] sayanaHouseCusps = new double[12];
 
-            fooCusps[0] = currHsCuspsFoo[1];
-            fooCusps[1] = currHsCuspsFoo[2];
-            fooCusps[2] = currHsCuspsFoo[3];
-            fooCusps[3] = currHsCuspsFoo[4];
-            fooCusps[4] = currHsCuspsFoo[5];
-            fooCusps[5] = currHsCuspsFoo[6];
-            fooCusps[6] = currHsCuspsFoo[7];
-            fooCusps[7] = currHsCuspsFoo[8];
-            fooCusps[8] = currHsCuspsFoo[9];
-            fooCusps[9] = currHsCuspsFoo[10];
-            fooCusps[10] = currHsCuspsFoo[11];
-            fooCusps[11] = currHsCuspsFoo[12];
+            sayanaHouseCusps[0] = cusps[1];
+            sayanaHouseCusps[1] = cusps[2];
+            sayanaHouseCusps[2] = cusps[3];
+            sayanaHouseCusps[3] = cusps[4];
+            sayanaHouseCusps[4] = cusps[5];
+            sayanaHouseCusps[5] = cusps[6];
+            sayanaHouseCusps[6] = cusps[7];
+            sayanaHouseCusps[7] = cusps[8];
+            sayanaHouseCusps[8] = cusps[9];
+            sayanaHouseCusps[9] = cusps[10];
+            sayanaHouseCusps[10] = cusps[11];
+            sayanaHouseCusps[11] = cusps[12];
 
-            SayanaCusps = fooCusps;
+            SayanaCusps = sayanaHouseCusps;
 
-            currHsCuspsRev = ToNirayana(fooCusps, gotAyanamsha);
+            currHsCuspsRev = ToNirayana(sayanaHouseCusps, gotAyanamsha);
 
             return currHsCuspsRev;
         }
@@ -912,100 +912,100 @@ namespace SelbeNia
 
         public static double[] GetVedicWholeSignCusps(int Day, int Month, int Year, int Hour, int Minute, int Second, double GMTOffSet, double Latitude, double Longitude, int AyanamshaMode)
         {
-            double[] fooSayana = new double[12];
-            double[] whsCuspsFoo = new double[12];
+            double[] sayanaCusps = new double[12];
+            double[] wholeSignCusps = new double[12];
 
-            whsCuspsFoo = GetNirayanaHouseCusps(Day, Month, Year, Hour, Minute, Second, GMTOffSet, Latitude, Longitude, 80, AyanamshaMode, out fooSayana);
+            wholeSignCusps = GetNirayanaHouseCusps(Day, Month, Year, Hour, Minute, Second, GMTOffSet, Latitude, Longitude, 80, AyanamshaMode, out sayanaCusps);
 
-            if (whsCuspsFoo[0] >= 0.0 & whsCuspsFoo[0] < 30.0)
-                whsCuspsFoo[0] = 0.0;
+            if (wholeSignCusps[0] >= 0.0 & wholeSignCusps[0] < 30.0)
+                wholeSignCusps[0] = 0.0;
 
-            if (whsCuspsFoo[0] >= 30.0 & whsCuspsFoo[0] < 60.0)
-                whsCuspsFoo[0] = 30.0;
+            if (wholeSignCusps[0] >= 30.0 & wholeSignCusps[0] < 60.0)
+                wholeSignCusps[0] = 30.0;
 
-            if (whsCuspsFoo[0] >= 60.0 & whsCuspsFoo[0] < 90.0)
-                whsCuspsFoo[0] = 60.0;
+            if (wholeSignCusps[0] >= 60.0 & wholeSignCusps[0] < 90.0)
+                wholeSignCusps[0] = 60.0;
 
-            if (whsCuspsFoo[0] >= 90.0 & whsCuspsFoo[0] < 120.0)
-                whsCuspsFoo[0] = 90.0;
+            if (wholeSignCusps[0] >= 90.0 & wholeSignCusps[0] < 120.0)
+                wholeSignCusps[0] = 90.0;
 
-            if (whsCuspsFoo[0] >= 120.0 & whsCuspsFoo[0] < 150.0)
-                whsCuspsFoo[0] = 120.0;
+            if (wholeSignCusps[0] >= 120.0 & wholeSignCusps[0] < 150.0)
+                wholeSignCusps[0] = 120.0;
 
-            if (whsCuspsFoo[0] >= 150.0 & whsCuspsFoo[0] < 180.0)
-                whsCuspsFoo[0] = 150.0;
+            if (wholeSignCusps[0] >= 150.0 & wholeSignCusps[0] < 180.0)
+                wholeSignCusps[0] = 150.0;
 
-            if (whsCuspsFoo[0] >= 180.0 & whsCuspsFoo[0] < 210.0)
-                whsCuspsFoo[0] = 180.0;
+            if (wholeSignCusps[0] >= 180.0 & wholeSignCusps[0] < 210.0)
+                wholeSignCusps[0] = 180.0;
 
-            if (whsCuspsFoo[0] >= 210.0 & whsCuspsFoo[0] < 240.0)
-                whsCuspsFoo[0] = 210.0;
+            if (wholeSignCusps[0] >= 210.0 & wholeSignCusps[0] < 240.0)
+                wholeSignCusps[0] = 210.0;
 
-            if (whsCuspsFoo[0] >= 240.0 & whsCuspsFoo[0] < 270.0)
-                whsCuspsFoo[0] = 240.0;
+            if (wholeSignCusps[0] >= 240.0 & wholeSignCusps[0] < 270.0)
+                wholeSignCusps[0] = 240.0;
 
-            if (whsCuspsFoo[0] >= 270.0 & whsCuspsFoo[0] < 300.0)
-                whsCuspsFoo[0] = 270.0;
+            if (wholeSignCusps[0] >= 270.0 & wholeSignCusps[0] < 300.0)
+                wholeSignCusps[0] = 270.0;
 
-            if (whsCuspsFoo[0] >= 300.0 & whsCuspsFoo[0] < 330.0)
-                whsCuspsFoo[0] = 300.0;
+            if (wholeSignCusps[0] >= 300.0 & wholeSignCusps[0] < 330.0)
+                wholeSignCusps[0] = 300.0;
 
-            if (whsCuspsFoo[0] >= 330.0 & whsCuspsFoo[0] < 360.0)
-                whsCuspsFoo[0] = 330.0;
+            if (wholeSignCusps[0] >= 330.0 & wholeSignCusps[0] < 360.0)
+                wholeSignCusps[0] = 330.0;
 
             for (int i = 1; i < 12; ++i)
             {
-                whsCuspsFoo[i] = whsCuspsFoo[i - 1] + 30.0;
+                wholeSignCusps[i] = wholeSignCusps[i - 1] + 30.0;
             }
 
             for (int j = 0; j < 12; ++j)
             {
-                whsCuspsFoo[j] = RevAll(whsCuspsFoo[j], 360.0);
+                wholeSignCusps[j] = RevAll(wholeSignCusps[j], 360.0);
             }
 
-            return whsCuspsFoo;
+            return wholeSignCusps;
         }
 
         public static double[] GetNirayanaHouseCuspsFromARMC(int Day, int Month, int Year, int Hour, int Minute, int Second, double RAMC, double GMTOffSet, double Latitude, double Longitude, 
             int HouseSystem, int AyanamshaMode, string EphePath, out double[] SayanaCusps)
         {
             double[] currHsCuspsRev = new double[12];
-            double[] currHsCuspsFoo = new double[13];
-            double[] currHsCuspsFoo2 = new double[10];
-            double[] fooEcOblRes = new double[2];
+            double[] cusps = new double[13];
+            double[] ascValues = new double[10];
+            double[] eclipticObliquityValues = new double[2];
 
 
             DateTime BDate = new DateTime(Year, Month, Day, Hour, Minute, Second);
 
-            fooEcOblRes = GetEclipticObliquity(BDate, GMTOffSet, Longitude, Latitude, AyanamshaMode, EphePath);
+            eclipticObliquityValues = GetEclipticObliquity(BDate, GMTOffSet, Longitude, Latitude, AyanamshaMode, EphePath);
 
-            double EclipticObliquity = fooEcOblRes[0];
+            double EclipticObliquity = eclipticObliquityValues[0];
 
             WrapperClass.GetHouseCuspsFromRAMC(RAMC, Latitude, EclipticObliquity,
-                HouseSystem, currHsCuspsFoo, currHsCuspsFoo2);
+                HouseSystem, cusps, ascValues);
 
             double gotAyanamsha = GetAyanamsha(Hour, Minute, Second, Year, Month, Day, GMTOffSet, AyanamshaMode);
 
             //Populate Sayana House cusps first
 
-            double[] fooCusps = new double[12];
+            double[] sayanaHouseCusps = new double[12];
 
-            fooCusps[0] = currHsCuspsFoo[1];
-            fooCusps[1] = currHsCuspsFoo[2];
-            fooCusps[2] = currHsCuspsFoo[3];
-            fooCusps[3] = currHsCuspsFoo[4];
-            fooCusps[4] = currHsCuspsFoo[5];
-            fooCusps[5] = currHsCuspsFoo[6];
-            fooCusps[6] = currHsCuspsFoo[7];
-            fooCusps[7] = currHsCuspsFoo[8];
-            fooCusps[8] = currHsCuspsFoo[9];
-            fooCusps[9] = currHsCuspsFoo[10];
-            fooCusps[10] = currHsCuspsFoo[11];
-            fooCusps[11] = currHsCuspsFoo[12];
+            sayanaHouseCusps[0] = cusps[1];
+            sayanaHouseCusps[1] = cusps[2];
+            sayanaHouseCusps[2] = cusps[3];
+            sayanaHouseCusps[3] = cusps[4];
+            sayanaHouseCusps[4] = cusps[5];
+            sayanaHouseCusps[5] = cusps[6];
+            sayanaHouseCusps[6] = cusps[7];
+            sayanaHouseCusps[7] = cusps[8];
+            sayanaHouseCusps[8] = cusps[9];
+            sayanaHouseCusps[9] = cusps[10];
+            sayanaHouseCusps[10] = cusps[11];
+            sayanaHouseCusps[11] = cusps[12];
 
-            currHsCuspsRev = ToNirayana(fooCusps, gotAyanamsha);
+            currHsCuspsRev = ToNirayana(sayanaHouseCusps, gotAyanamsha);
 
-            SayanaCusps = fooCusps;
+            SayanaCusps = sayanaHouseCusps;
 
             return currHsCuspsRev;
         }
