@@ -412,45 +412,45 @@ namespace SelbeNia
         /// <summary>
         /// Function returns rasis owned by a planet
         /// </summary>
-        /// <param name="weekDayLord"></param>
+        /// <param name="planet"></param>
         /// <returns></returns>
-        public static List<RasiSanskritNames> GetRasisOwnedByPlanet(PlanetNames weekDayLord)
+        public static List<RasiSanskritNames> GetRasisOwnedByPlanet(PlanetNames planet)
         {
-            List<RasiSanskritNames> vrajiList = new List<RasiSanskritNames>();
-            if (weekDayLord == PlanetNames.Sun)
+            List<RasiSanskritNames> rasisOwned = new List<RasiSanskritNames>();
+            if (planet == PlanetNames.Sun)
             {
-                vrajiList.Add(RasiSanskritNames.Simha);
+                rasisOwned.Add(RasiSanskritNames.Simha);
             }
-            if (weekDayLord == PlanetNames.Moon)
+            if (planet == PlanetNames.Moon)
             {
-                vrajiList.Add(RasiSanskritNames.Kataka);
+                rasisOwned.Add(RasiSanskritNames.Kataka);
             }
-            if (weekDayLord == PlanetNames.Mars)
+            if (planet == PlanetNames.Mars)
             {
-                vrajiList.Add(RasiSanskritNames.Mesha);
-                vrajiList.Add(RasiSanskritNames.Vrischika);
+                rasisOwned.Add(RasiSanskritNames.Mesha);
+                rasisOwned.Add(RasiSanskritNames.Vrischika);
             }
-            if (weekDayLord == PlanetNames.Mercury)
+            if (planet == PlanetNames.Mercury)
             {
-                vrajiList.Add(RasiSanskritNames.Mithuna);
-                vrajiList.Add(RasiSanskritNames.Kanya);
+                rasisOwned.Add(RasiSanskritNames.Mithuna);
+                rasisOwned.Add(RasiSanskritNames.Kanya);
             }
-            if (weekDayLord == PlanetNames.Jupiter)
+            if (planet == PlanetNames.Jupiter)
             {
-                vrajiList.Add(RasiSanskritNames.Dhanus);
-                vrajiList.Add(RasiSanskritNames.Meena);
+                rasisOwned.Add(RasiSanskritNames.Dhanus);
+                rasisOwned.Add(RasiSanskritNames.Meena);
             }
-            if (weekDayLord == PlanetNames.Venus)
+            if (planet == PlanetNames.Venus)
             {
-                vrajiList.Add(RasiSanskritNames.Vrishabha);
-                vrajiList.Add(RasiSanskritNames.Tula);
+                rasisOwned.Add(RasiSanskritNames.Vrishabha);
+                rasisOwned.Add(RasiSanskritNames.Tula);
             }
-            if (weekDayLord == PlanetNames.Saturn)
+            if (planet == PlanetNames.Saturn)
             {
-                vrajiList.Add(RasiSanskritNames.Makara);
-                vrajiList.Add(RasiSanskritNames.Kumbha);
+                rasisOwned.Add(RasiSanskritNames.Makara);
+                rasisOwned.Add(RasiSanskritNames.Kumbha);
             }
-            return vrajiList;
+            return rasisOwned;
         }
 
         /// <summary>

@@ -8,15 +8,15 @@ namespace SelbeNia
         //Time Zone conversion
         public static double GetTimeZone(string TimeZones)
         {
-            string[] foo = new string[2];
+            string[] timeZoneParts = new string[2];
             string input = TimeZones;
             string strsecond = "";
 
             double timeZoneValue;
 
-            foo = input.Split(new char[] { ':' });
+            timeZoneParts = input.Split(new char[] { ':' });
 
-            strsecond = foo[1];
+            strsecond = timeZoneParts[1];
 
             timeZoneValue = Convert.ToDouble(strsecond);
 
